@@ -91,7 +91,7 @@ namespace VelriNex.Konfig
     /// </summary>
     enum VelriNexElements
     {
-        SystemBasis,
+        Sensorlinie,
         Motorlinie1,
         Motorlinie2,
         TipTronic

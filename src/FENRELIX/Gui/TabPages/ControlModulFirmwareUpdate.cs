@@ -714,7 +714,7 @@ namespace FENRELIX.Gui.TabPages
                     string runningFHversion = ((data[8] & 0xf0) >> 4) + "." + (data[8] & 0xf) + "." + (data[9]);
                     // Only the version part before the first space is compared. Any exception in
                     // this check is swallowed, and the update then goes ahead without a prompt.
-                    if (VelriNex.Gui.CheckUpdates.isSmaler(getAditionalInfo(flash).Split(new char[] { ' ' })[0], runningFHversion))
+                    if (isSmaler(getAditionalInfo(flash).Split(new char[] { ' ' })[0], runningFHversion))
                     {
                         if (MessageBox.Show(s_oldfrm, s_oldfrmCap, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                             return;

@@ -15,8 +15,6 @@ using VelriNex.Konfig;
 using VelriNex.Gui;
 using FENRELIX.Gui;
 
-using FENRELIX.Gui.MessageDialogs;
-using FENRELIX.Gui.KompaktGUI;
 
 using VelriNex.ProductRegistration;
 

@@ -5,7 +5,6 @@ using System.Timers;
 using System.Resources;
 using System.IO.Ports;
 using VelriNex;
-using FunkFirmware;
 
 namespace FENRELIX.Gui.TabPages
 {

@@ -1,0 +1,8 @@
+using System;
+
+namespace FENRELIX.Gui.TabPages
+{
+    public class TabPageChangeEventArgs : EventArgs
+    {
+    }
+}

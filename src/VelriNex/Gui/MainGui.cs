@@ -1,0 +1,425 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Globalization;
+using System.Resources;
+using System.Threading;
+using System.Windows.Forms;
+using FENRELIX.Gui;
+using FENRELIX.Gui.TabPages;
+using VelriNex.Konfig;
+
+namespace VelriNex.Gui
+{
+    /// <summary>
+    /// Hauptfenster: links die Zentrale als Baum, rechts die Seiten des gewählten Knotens.
+    /// </summary>
+    internal class MainGui : Form
+    {
+        private static MainGui mainGui;
+        private static ResourceManager langManager = new ResourceManager("VelriNex.Lang", typeof(MainGui).Assembly);
+        private static CultureInfo curCulture = CultureInfo.CurrentUICulture;
+
+        /// <summary>
+        /// true, solange eine Konfiguration in die Seiten geladen wird.
+        /// </summary>
+        public bool isLoading = false;
+        /// <summary>
+        /// true, wenn keine Zentrale gefunden wurde und eine Standardkonfiguration bearbeitet wird.
+        /// </summary>
+        public bool mIsEmulated = false;
+        private bool mOnExit = false;
+        private List<Thread> mThreads = new List<Thread>();
+        private TN_Zentrale mZentrale;
+        /// <summary>
+        /// Systemseite, Sensorlinie und Motorlinien in Ladereihenfolge.
+        /// </summary>
+        private List<IBetriebsPar> mSeiten = new List<IBetriebsPar>();
+        private string s_Uebertragen = "Die Konfiguration wurde zur Zentrale übertragen.";
+        private string s_Offline = "Keine Zentrale verbunden: die Einstellungen bleiben nur im Programm gespeichert.";
+        private string s_Dangerous = "Diese Einstellung wirkt auf die RWA-Funktion der Anlage. Bitte prüfen Sie die Auswirkungen sorgfältig.";
+
+        public MainGui()
+        {
+            mainGui = this;
+            InitializeComponent();
+            adjustCulture(langManager, curCulture);
+            ZentraleAufbauen();
+        }
+
+        public static MainGui GetMainGui()
+        {
+            return mainGui;
+        }
+
+        public static ResourceManager GetLangManager()
+        {
+            return langManager;
+        }
+
+        public static CultureInfo GetCurCulture()
+        {
+            return curCulture;
+        }
+
+        internal TN_Zentrale getKompaktZentrale()
+        {
+            return mZentrale;
+        }
+
+        #region Zentrale
+        /// <summary>
+        /// Baut den Baum aus der angeschlossenen Zentrale oder, ohne Zentrale, aus einer
+        /// Standardkonfiguration und lädt die Seiten.
+        /// </summary>
+        private void ZentraleAufbauen()
+        {
+            ClearZentralePart2();
+            UsbHidPort port = UsbHidPort.getPortInstance();
+            Konfiguration cfg = new Konfiguration();
+            bool small = false;
+            mIsEmulated = !port.CheckDevicePresent();
+            if (!mIsEmulated)
+            {
+                string product = port.SpecifiedDevice.ReturnProductString().ToLower();
+                small = product == "valdevik 7110" || product == "valdevik 7210";
+                if (port.SpecifiedDevice.GetCPUInfo().Mode == SupportedModes.BootLoader)
+                {
+                    mZentrale = new TN_Zentrale(product, tabControl, true, cfg);
+                    mZentrale.Nodes.Add(new TN_Modul(VelriNexElements.Sensorlinie, tabControl, false, small, mZentrale));
+                    treeView.Nodes.Add(mZentrale);
+                    treeView.ExpandAll();
+                    return;
+                }
+                cfg.LoadKonfig();
+            }
+            mZentrale = new TN_Zentrale("VALDEVIK 7300-0102", tabControl, !mIsEmulated, cfg);
+            mZentrale.Nodes.Add(new TN_Modul(VelriNexElements.Sensorlinie, tabControl, true, small, mZentrale));
+            mZentrale.Nodes.Add(new TN_Modul(VelriNexElements.Motorlinie1, tabControl, true, small, mZentrale));
+            if (!small)
+            {
+                mZentrale.Nodes.Add(new TN_Modul(VelriNexElements.Motorlinie2, tabControl, true, small, mZentrale));
+            }
+            if (!mIsEmulated)
+            {
+                mZentrale.Nodes.Add(new TN_RWA("FunkRWA", tabControl));
+            }
+            treeView.Nodes.Add(mZentrale);
+
+            mSeiten.Add((IBetriebsPar)mZentrale.GetSensorModulSystemEigenschaften());
+            mSeiten.Add(mZentrale.GetSensorModulEigenschaften());
+            mSeiten.Add(mZentrale.GetMotorlinie1Eigenschaften());
+            if (!small)
+            {
+                mSeiten.Add(mZentrale.GetMotorlinie2Eigenschaften());
+            }
+            isLoading = true;
+            foreach (IBetriebsPar seite in mSeiten)
+            {
+                seite.LoadBetriebsparameter(cfg);
+            }
+            mZentrale.GetSensorModulEigenschaften().modifyDriveLineCount(small);
+            isLoading = false;
+
+            mZentrale.SwitchExpertenModus(expertenmodusToolStripMenuItem.Checked);
+            treeView.ExpandAll();
+        }
+
+        private void auslesenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ZentraleAufbauen();
+        }
+
+        private void uebertragenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Konfiguration cfg = mZentrale.GetKonfig();
+            foreach (IBetriebsPar seite in mSeiten)
+            {
+                seite.SaveBetriebsparameter(cfg);
+            }
+            if (mIsEmulated)
+            {
+                MessageBox.Show(s_Offline);
+            }
+            else
+            {
+                cfg.SaveKonfig(true, false);
+                MessageBox.Show(s_Uebertragen);
+            }
+        }
+
+        public void anlageNeuStartenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OptimizingMessage message = new OptimizingMessage(langManager, curCulture);
+            message.Show();
+            Application.DoEvents();
+            UsbHidPort.KillPortInstance();
+            for (int i = 0; i < 50 && !UsbHidPort.getPortInstance().CheckDevicePresent(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            ZentraleAufbauen();
+            message.Close();
+        }
+
+        private void expertenmodusToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            if (mZentrale != null)
+            {
+                mZentrale.SwitchExpertenModus(expertenmodusToolStripMenuItem.Checked);
+            }
+        }
+
+        /// <summary>
+        /// Warnt, wenn der Benutzer eine Einstellung ändert, die auf die RWA-Funktion wirkt.
+        /// </summary>
+        public void onDangerousItemClicked(object sender, EventArgs e)
+        {
+            if (!isLoading)
+            {
+                MessageBox.Show(s_Dangerous, langManager.GetString("#attention", curCulture), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        /// <summary>
+        /// Sichert die Konfiguration vor einem Firmware-Update; im Bootloader gibt es keine.
+        /// </summary>
+        public void createBackUp(SupportedModes mode, bool ask)
+        {
+            if (mode != SupportedModes.BootLoader)
+            {
+                mZentrale.GetKonfig().SaveKonfig(false, true);
+            }
+        }
+
+        /// <summary>
+        /// Hält die Statusabfrage an und sperrt den Baum, solange die Zentrale programmiert wird.
+        /// </summary>
+        public void ClearZentralePart1()
+        {
+            mZentrale.GetControlModulStatus()?.Stopit();
+            treeView.Enabled = false;
+        }
+
+        public void ClearZentralePart2()
+        {
+            if (mZentrale != null)
+            {
+                mZentrale.GetControlModulStatus()?.Stopit();
+            }
+            treeView.Nodes.Clear();
+            tabControl.TabPages.Clear();
+            treeView.Enabled = true;
+            mSeiten.Clear();
+        }
+
+        public void ResetLoadState()
+        {
+            mZentrale = null;
+        }
+        #endregion
+
+        #region Threads
+        public void AddThread(Thread t)
+        {
+            t.IsBackground = true;
+            mThreads.Add(t);
+        }
+
+        public bool OnExit()
+        {
+            return mOnExit;
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            mOnExit = true;
+            base.OnFormClosing(e);
+        }
+        #endregion
+
+        private void treeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ((TN_Base)e.Node).show();
+        }
+
+        private void beendenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        #region Sprache
+        public void adjustCulture(ResourceManager rm, CultureInfo culture)
+        {
+            if (rm.GetString("MainGui.Datei", culture) != null)
+            {
+                dateiToolStripMenuItem.Text = rm.GetString("MainGui.Datei", culture);
+                druckenToolStripMenuItem.Text = rm.GetString("MainGui.Drucken", culture);
+                beendenToolStripMenuItem.Text = rm.GetString("MainGui.Beenden", culture);
+                zentraleToolStripMenuItem.Text = rm.GetString("MainGui.Zentrale", culture);
+                auslesenToolStripMenuItem.Text = rm.GetString("MainGui.Auslesen", culture);
+                uebertragenToolStripMenuItem.Text = rm.GetString("MainGui.Uebertragen", culture);
+                anlageNeuStartenToolStripMenuItem.Text = rm.GetString("MainGui.NeuStarten", culture);
+                expertenmodusToolStripMenuItem.Text = rm.GetString("MainGui.Expertenmodus", culture);
+                spracheToolStripMenuItem.Text = rm.GetString("MainGui.Sprache", culture);
+                s_Uebertragen = rm.GetString("MainGui.s_Uebertragen", culture);
+                s_Offline = rm.GetString("MainGui.s_Offline", culture);
+                s_Dangerous = rm.GetString("MainGui.s_Dangerous", culture);
+            }
+        }
+        #endregion
+
+        #region Windows Form Designer generated code
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem dateiToolStripMenuItem;
+        private ToolStripMenuItem druckenToolStripMenuItem;
+        private ToolStripMenuItem beendenToolStripMenuItem;
+        private ToolStripMenuItem zentraleToolStripMenuItem;
+        private ToolStripMenuItem auslesenToolStripMenuItem;
+        private ToolStripMenuItem uebertragenToolStripMenuItem;
+        private ToolStripMenuItem anlageNeuStartenToolStripMenuItem;
+        private ToolStripMenuItem expertenmodusToolStripMenuItem;
+        private ToolStripMenuItem spracheToolStripMenuItem;
+        private ToolStripMenuItem deutschToolStripMenuItem;
+        private ToolStripMenuItem englishToolStripMenuItem;
+        private ocTreeView treeView;
+        private TabControl tabControl;
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.dateiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.druckenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.beendenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zentraleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.auslesenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.uebertragenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.anlageNeuStartenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.expertenmodusToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.spracheToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deutschToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.treeView = new VelriNex.Gui.ocTreeView();
+            this.tabControl = new System.Windows.Forms.TabControl();
+            this.menuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.dateiToolStripMenuItem,
+            this.zentraleToolStripMenuItem,
+            this.spracheToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(900, 24);
+            this.menuStrip1.TabIndex = 0;
+            // 
+            // dateiToolStripMenuItem
+            // 
+            this.dateiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.druckenToolStripMenuItem,
+            this.beendenToolStripMenuItem});
+            this.dateiToolStripMenuItem.Name = "dateiToolStripMenuItem";
+            this.dateiToolStripMenuItem.Text = "Datei";
+            // 
+            // druckenToolStripMenuItem
+            // 
+            this.druckenToolStripMenuItem.Name = "druckenToolStripMenuItem";
+            this.druckenToolStripMenuItem.Text = "Drucken...";
+            // 
+            // beendenToolStripMenuItem
+            // 
+            this.beendenToolStripMenuItem.Name = "beendenToolStripMenuItem";
+            this.beendenToolStripMenuItem.Text = "Beenden";
+            this.beendenToolStripMenuItem.Click += new System.EventHandler(this.beendenToolStripMenuItem_Click);
+            // 
+            // zentraleToolStripMenuItem
+            // 
+            this.zentraleToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.auslesenToolStripMenuItem,
+            this.uebertragenToolStripMenuItem,
+            this.anlageNeuStartenToolStripMenuItem,
+            this.expertenmodusToolStripMenuItem});
+            this.zentraleToolStripMenuItem.Name = "zentraleToolStripMenuItem";
+            this.zentraleToolStripMenuItem.Text = "Zentrale";
+            // 
+            // auslesenToolStripMenuItem
+            // 
+            this.auslesenToolStripMenuItem.Name = "auslesenToolStripMenuItem";
+            this.auslesenToolStripMenuItem.Text = "Auslesen";
+            this.auslesenToolStripMenuItem.Click += new System.EventHandler(this.auslesenToolStripMenuItem_Click);
+            // 
+            // uebertragenToolStripMenuItem
+            // 
+            this.uebertragenToolStripMenuItem.Name = "uebertragenToolStripMenuItem";
+            this.uebertragenToolStripMenuItem.Text = "Übertragen";
+            this.uebertragenToolStripMenuItem.Click += new System.EventHandler(this.uebertragenToolStripMenuItem_Click);
+            // 
+            // anlageNeuStartenToolStripMenuItem
+            // 
+            this.anlageNeuStartenToolStripMenuItem.Name = "anlageNeuStartenToolStripMenuItem";
+            this.anlageNeuStartenToolStripMenuItem.Text = "Anlage neu starten";
+            this.anlageNeuStartenToolStripMenuItem.Click += new System.EventHandler(this.anlageNeuStartenToolStripMenuItem_Click);
+            // 
+            // expertenmodusToolStripMenuItem
+            // 
+            this.expertenmodusToolStripMenuItem.Checked = true;
+            this.expertenmodusToolStripMenuItem.CheckOnClick = true;
+            this.expertenmodusToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.expertenmodusToolStripMenuItem.Name = "expertenmodusToolStripMenuItem";
+            this.expertenmodusToolStripMenuItem.Text = "Expertenmodus";
+            this.expertenmodusToolStripMenuItem.CheckedChanged += new System.EventHandler(this.expertenmodusToolStripMenuItem_CheckedChanged);
+            // 
+            // spracheToolStripMenuItem
+            // 
+            this.spracheToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.deutschToolStripMenuItem,
+            this.englishToolStripMenuItem});
+            this.spracheToolStripMenuItem.Name = "spracheToolStripMenuItem";
+            this.spracheToolStripMenuItem.Text = "Sprache";
+            // 
+            // deutschToolStripMenuItem
+            // 
+            this.deutschToolStripMenuItem.Name = "deutschToolStripMenuItem";
+            this.deutschToolStripMenuItem.Text = "Deutsch";
+            // 
+            // englishToolStripMenuItem
+            // 
+            this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
+            this.englishToolStripMenuItem.Text = "English";
+            // 
+            // treeView
+            // 
+            this.treeView.Dock = System.Windows.Forms.DockStyle.Left;
+            this.treeView.Location = new System.Drawing.Point(0, 24);
+            this.treeView.Name = "treeView";
+            this.treeView.Size = new System.Drawing.Size(230, 576);
+            this.treeView.TabIndex = 1;
+            this.treeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+            // 
+            // tabControl
+            // 
+            this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl.Location = new System.Drawing.Point(230, 24);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.Size = new System.Drawing.Size(670, 576);
+            this.tabControl.TabIndex = 2;
+            // 
+            // MainGui
+            // 
+            this.ClientSize = new System.Drawing.Size(900, 600);
+            this.Controls.Add(this.tabControl);
+            this.Controls.Add(this.treeView);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "MainGui";
+            this.Text = "VelriNex";
+            this.menuStrip1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        #endregion
+    }
+}

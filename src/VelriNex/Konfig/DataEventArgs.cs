@@ -1,0 +1,12 @@
+using System;
+
+namespace VelriNex.Konfig
+{
+    public class DataRecievedEventArgs : EventArgs
+    {
+    }
+
+    public class DataSendEventArgs : EventArgs
+    {
+    }
+}
