@@ -244,12 +244,39 @@ namespace VelriNex.Gui
             ((TN_Base)e.Node).show();
         }
 
+        #region Drucken
+        private void druckenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
         private void beendenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
         }
 
         #region Sprache
+        private void deutschToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SpracheWechseln(new CultureInfo("de"));
+        }
+
+        private void englishToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SpracheWechseln(new CultureInfo("en"));
+        }
+
+        /// <summary>
+        /// Setzt die Sprache und beschriftet Menü, Baum und alle Seiten neu.
+        /// </summary>
+        private void SpracheWechseln(CultureInfo culture)
+        {
+            curCulture = culture;
+            Thread.CurrentThread.CurrentUICulture = culture;
+            adjustCulture(langManager, culture);
+            treeView.adjustCulture(langManager, culture);
+        }
+
         public void adjustCulture(ResourceManager rm, CultureInfo culture)
         {
             if (rm.GetString("MainGui.Datei", culture) != null)
@@ -313,7 +340,7 @@ namespace VelriNex.Gui
             this.spracheToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(900, 24);
+            this.menuStrip1.Size = new System.Drawing.Size(960, 24);
             this.menuStrip1.TabIndex = 0;
             // 
             // dateiToolStripMenuItem
@@ -328,6 +355,7 @@ namespace VelriNex.Gui
             // 
             this.druckenToolStripMenuItem.Name = "druckenToolStripMenuItem";
             this.druckenToolStripMenuItem.Text = "Drucken...";
+            this.druckenToolStripMenuItem.Click += new System.EventHandler(this.druckenToolStripMenuItem_Click);
             // 
             // beendenToolStripMenuItem
             // 
@@ -384,18 +412,20 @@ namespace VelriNex.Gui
             // 
             this.deutschToolStripMenuItem.Name = "deutschToolStripMenuItem";
             this.deutschToolStripMenuItem.Text = "Deutsch";
+            this.deutschToolStripMenuItem.Click += new System.EventHandler(this.deutschToolStripMenuItem_Click);
             // 
             // englishToolStripMenuItem
             // 
             this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
             this.englishToolStripMenuItem.Text = "English";
+            this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
             // 
             // treeView
             // 
             this.treeView.Dock = System.Windows.Forms.DockStyle.Left;
             this.treeView.Location = new System.Drawing.Point(0, 24);
             this.treeView.Name = "treeView";
-            this.treeView.Size = new System.Drawing.Size(230, 576);
+            this.treeView.Size = new System.Drawing.Size(230, 616);
             this.treeView.TabIndex = 1;
             this.treeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
             // 
@@ -404,12 +434,12 @@ namespace VelriNex.Gui
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl.Location = new System.Drawing.Point(230, 24);
             this.tabControl.Name = "tabControl";
-            this.tabControl.Size = new System.Drawing.Size(670, 576);
+            this.tabControl.Size = new System.Drawing.Size(730, 616);
             this.tabControl.TabIndex = 2;
             // 
             // MainGui
             // 
-            this.ClientSize = new System.Drawing.Size(900, 600);
+            this.ClientSize = new System.Drawing.Size(960, 640);
             this.Controls.Add(this.tabControl);
             this.Controls.Add(this.treeView);
             this.Controls.Add(this.menuStrip1);
