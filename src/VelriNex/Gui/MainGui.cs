@@ -36,7 +36,6 @@ namespace VelriNex.Gui
         /// Systemseite, Sensorlinie und Motorlinien in Ladereihenfolge.
         /// </summary>
         private List<IBetriebsPar> mSeiten = new List<IBetriebsPar>();
-        private string s_Uebertragen = "Die Konfiguration wurde zur Zentrale übertragen.";
         private string s_Offline = "Keine Zentrale verbunden: die Einstellungen bleiben nur im Programm gespeichert.";
         private string s_Dangerous = "Diese Einstellung wirkt auf die RWA-Funktion der Anlage. Bitte prüfen Sie die Auswirkungen sorgfältig.";
 
@@ -145,7 +144,6 @@ namespace VelriNex.Gui
             else
             {
                 cfg.SaveKonfig(true, false);
-                MessageBox.Show(s_Uebertragen);
             }
         }
 
@@ -245,8 +243,121 @@ namespace VelriNex.Gui
         }
 
         #region Drucken
+        private PrInf mDruckInfo;
+        private List<Bitmap> mDruckBilder = new List<Bitmap>();
+        private int mProBlatt;
+        private int mDruckIndex;
+
+        /// <summary>
+        /// Fragt die Kontaktdaten ab und zeigt sie mit einem Bild jeder Einstellungsseite in der
+        /// Druckvorschau.
+        /// </summary>
         private void druckenToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            PrintInput eingabe = new PrintInput(true);
+            eingabe.adjustCulture(langManager, curCulture);
+            if (eingabe.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            mDruckInfo = eingabe.GetPrintInfo();
+            mProBlatt = eingabe.GetSelectedPagecount();
+            float qualitaet = eingabe.GetSelectedQuality();
+            foreach (IBetriebsPar s in mSeiten)
+            {
+                // Ohne Elternteil liefert Visible den eigenen Zustand; in einer nicht gezeigten
+                // Registerkarte wären die Seite und alle Kinder unsichtbar.
+                Control seite = (Control)s;
+                Control halter = seite.Parent;
+                halter.Controls.Remove(seite);
+                using (Bitmap bild = new Bitmap(seite.Width, seite.Height))
+                {
+                    SeiteZeichnen(seite, bild, Point.Empty);
+                    mDruckBilder.Add(new Bitmap(bild, (int)(seite.Width * qualitaet), (int)(seite.Height * qualitaet)));
+                }
+                halter.Controls.Add(seite);
+            }
+            mDruckIndex = 0;
+            using (PrintDocument dokument = new PrintDocument())
+            using (PrintPreviewDialog vorschau = new PrintPreviewDialog())
+            {
+                dokument.PrintPage += dokument_PrintPage;
+                vorschau.Document = dokument;
+                vorschau.ShowDialog(this);
+            }
+            mDruckBilder.ForEach(b => b.Dispose());
+            mDruckBilder.Clear();
+        }
+
+        /// <summary>
+        /// Ein Blatt: auf dem ersten oben die Kontaktdaten, darunter mProBlatt Seitenbilder
+        /// (1 ganz, 2 untereinander, 4 im Raster 2x2), jedes seitentreu in seine Zelle eingepasst.
+        /// </summary>
+        private void dokument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Rectangle rand = e.MarginBounds;
+            if (mDruckIndex == 0)
+            {
+                PrInf d = mDruckInfo;
+                string[][] gruppen =
+                {
+                    new[] { "gb_kunde", "l_kName", d.UserName, "l_kAdr", d.UserAdr, "l_KOrt", d.UserLoc, "l_KTel", d.UserTel, "l_KAuftr", d.UserAuftNr },
+                    new[] { "gb_Errichtetr", "l_EName", d.ProvName, "l_EFirma", d.Provcomp, "l_EAdr", d.ProvAdr, "l_EOrt", d.ProvLoc, "l_ETel", d.ProvTel },
+                    new[] { "gb_Object", "l_OAdr", d.ObjeAdr, "l_Oo", d.ObjeLoc, "l_Okon", d.ObjeKontakt, "l_OTel", d.ObjeTel },
+                    new[] { "gb_service", "l_SDatum", d.ServDat, "l_SErr", d.ServProv }
+                };
+                using (Font schrift = new Font(FontFamily.GenericSansSerif, 9))
+                using (Font fett = new Font(schrift, FontStyle.Bold))
+                {
+                    int zeile = (int)schrift.GetHeight(e.Graphics) + 2;
+                    for (int i = 0; i < gruppen.Length; i++)
+                    {
+                        int x = rand.Left + i % 2 * rand.Width / 2;
+                        int y = rand.Top + i / 2 * 7 * zeile;
+                        e.Graphics.DrawString(langManager.GetString("PrintInput." + gruppen[i][0] + ".Text", curCulture), fett, Brushes.Black, x, y);
+                        for (int j = 1; j < gruppen[i].Length; j += 2)
+                        {
+                            y += zeile;
+                            e.Graphics.DrawString(langManager.GetString("PrintInput." + gruppen[i][j] + ".Text", curCulture), schrift, Brushes.Black, x, y);
+                            e.Graphics.DrawString(gruppen[i][j + 1], schrift, Brushes.Black, x + 100, y);
+                        }
+                    }
+                    rand.Y += 14 * zeile;
+                    rand.Height -= 14 * zeile;
+                }
+            }
+            int spalten = mProBlatt == 4 ? 2 : 1;
+            int zeilen = mProBlatt == 1 ? 1 : 2;
+            for (int n = 0; n < mProBlatt && mDruckIndex < mDruckBilder.Count; n++, mDruckIndex++)
+            {
+                Bitmap bild = mDruckBilder[mDruckIndex];
+                int breite = rand.Width / spalten;
+                int hoehe = rand.Height / zeilen;
+                float mass = Math.Min((float)breite / bild.Width, (float)hoehe / bild.Height);
+                e.Graphics.DrawImage(bild, rand.Left + n % spalten * breite, rand.Top + n / spalten * hoehe, bild.Width * mass, bild.Height * mass);
+            }
+            e.HasMorePages = mDruckIndex < mDruckBilder.Count;
+            if (!e.HasMorePages)
+            {
+                mDruckIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// Zeichnet ein Steuerelement und danach rekursiv seine sichtbaren Kinder an ihrem Versatz;
+        /// unter Mono malt DrawToBitmap keine Kinder. Controls[0] liegt oben und kommt zuletzt.
+        /// </summary>
+        private static void SeiteZeichnen(Control c, Bitmap bild, Point ort)
+        {
+            c.DrawToBitmap(bild, new Rectangle(ort, c.Size));
+            for (int i = c.Controls.Count - 1; i >= 0; i--)
+            {
+                Control kind = c.Controls[i];
+                if (kind.Visible)
+                {
+                    SeiteZeichnen(kind, bild, new Point(ort.X + kind.Left, ort.Y + kind.Top));
+                }
+            }
         }
         #endregion
 
@@ -290,7 +401,6 @@ namespace VelriNex.Gui
                 anlageNeuStartenToolStripMenuItem.Text = rm.GetString("MainGui.NeuStarten", culture);
                 expertenmodusToolStripMenuItem.Text = rm.GetString("MainGui.Expertenmodus", culture);
                 spracheToolStripMenuItem.Text = rm.GetString("MainGui.Sprache", culture);
-                s_Uebertragen = rm.GetString("MainGui.s_Uebertragen", culture);
                 s_Offline = rm.GetString("MainGui.s_Offline", culture);
                 s_Dangerous = rm.GetString("MainGui.s_Dangerous", culture);
             }

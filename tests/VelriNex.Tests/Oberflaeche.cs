@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using VelriNex.Gui;
+using VelriNex.Konfig;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VelriNex.Tests
+{
+    /// <summary>
+    /// Startet das Hauptfenster offline oder mit der Ersatz-Zentrale und findet seine Teile.
+    /// </summary>
+    static class Oberflaeche
+    {
+        public static MainGui Starten(bool mitZentrale)
+        {
+            Environment.SetEnvironmentVariable("VELRINEX_DEVICES", mitZentrale ? "ControlUnit.UnitList, ControlUnit" : null);
+            UsbHidPort.KillPortInstance();
+            ControlUnit.Zentrale.Zuruecksetzen();
+            return new MainGui();
+        }
+
+        public static TreeView Baum(MainGui gui)
+        {
+            return gui.Controls.OfType<ocTreeView>().Single();
+        }
+
+        public static TabControl Seiten(MainGui gui)
+        {
+            return gui.Controls.OfType<TabControl>().Single();
+        }
+
+        public static ToolStripMenuItem Menue(MainGui gui, int menue, int eintrag)
+        {
+            return (ToolStripMenuItem)((ToolStripMenuItem)gui.MainMenuStrip.Items[menue]).DropDownItems[eintrag];
+        }
+
+        public static T Finden<T>(Control wurzel, string name) where T : Control
+        {
+            return (T)wurzel.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Verarbeitet Fensternachrichten, bis die Bedingung gilt (höchstens fünf Sekunden).
+        /// </summary>
+        public static bool Warten(Func<bool> bedingung)
+        {
+            for (int i = 0; i < 100 && !bedingung(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return bedingung();
+        }
+    }
+}
