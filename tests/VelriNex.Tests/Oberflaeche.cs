@@ -16,10 +16,18 @@ namespace VelriNex.Tests
     {
         public static MainGui Starten(bool mitZentrale)
         {
+            Verbinden(mitZentrale);
+            return new MainGui();
+        }
+
+        /// <summary>
+        /// Wählt die Ersatz-Zentrale im Grundzustand oder keine Zentrale.
+        /// </summary>
+        public static void Verbinden(bool mitZentrale)
+        {
             Environment.SetEnvironmentVariable("VELRINEX_DEVICES", mitZentrale ? "ControlUnit.UnitList, ControlUnit" : null);
             UsbHidPort.KillPortInstance();
             ControlUnit.Zentrale.Zuruecksetzen();
-            return new MainGui();
         }
 
         public static TreeView Baum(MainGui gui)

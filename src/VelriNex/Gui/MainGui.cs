@@ -283,6 +283,7 @@ namespace VelriNex.Gui
             {
                 dokument.PrintPage += dokument_PrintPage;
                 vorschau.Document = dokument;
+                vorschau.WindowState = FormWindowState.Maximized;
                 vorschau.ShowDialog(this);
             }
             mDruckBilder.ForEach(b => b.Dispose());
