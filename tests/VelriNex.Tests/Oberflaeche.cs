@@ -62,5 +62,23 @@ namespace VelriNex.Tests
             }
             return bedingung();
         }
+
+        /// <summary>
+        /// Beantwortet den nächsten modalen Dialog des Typs T, sobald er offen ist.
+        /// </summary>
+        public static void Antworten<T>(Action<T> antwort) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    timer.Dispose();
+                    antwort(dialog);
+                }
+            };
+            timer.Start();
+        }
     }
 }

@@ -277,13 +277,12 @@ namespace VelriNex.Gui
                 }
                 halter.Controls.Add(seite);
             }
-            mDruckIndex = 0;
             using (PrintDocument dokument = new PrintDocument())
             using (PrintPreviewDialog vorschau = new PrintPreviewDialog())
             {
                 dokument.PrintPage += dokument_PrintPage;
                 vorschau.Document = dokument;
-                vorschau.WindowState = FormWindowState.Maximized;
+                vorschau.Size = Size;
                 vorschau.ShowDialog(this);
             }
             mDruckBilder.ForEach(b => b.Dispose());
@@ -292,7 +291,7 @@ namespace VelriNex.Gui
 
         /// <summary>
         /// Ein Blatt: auf dem ersten oben die Kontaktdaten, darunter mProBlatt Seitenbilder
-        /// (1 ganz, 2 untereinander, 4 im Raster 2x2), jedes seitentreu in seine Zelle eingepasst.
+        /// (1 ganz, 2 untereinander, 4 im Raster 2x2), jedes mit gleichem Seitenverhältnis in seine Zelle eingepasst.
         /// </summary>
         private void dokument_PrintPage(object sender, PrintPageEventArgs e)
         {
