@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using VelriNex.Gui;
 using VelriNex.Konfig;
@@ -71,11 +72,58 @@ namespace VelriNex.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
                 if (dialog != null)
                 {
                     timer.Dispose();
                     antwort(dialog);
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Wie Warten, aber höchstens so viele Sekunden (die Funk-Seite fragt alle 10 s ab).
+        /// </summary>
+        public static bool Warten(Func<bool> bedingung, int sekunden)
+        {
+            DateTime ende = DateTime.Now.AddSeconds(sekunden);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return bedingung();
+        }
+
+        /// <summary>
+        /// Löst das Click-Ereignis aus wie ein Mausklick, auch bei Steuerelementen ohne PerformClick.
+        /// </summary>
+        public static void Klicken(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Beantwortet die nächsten Meldungsfenster (MessageBox, unter Mono ein Form aus
+        /// System.Windows.Forms) der Reihe nach mit den gegebenen Ergebnissen.
+        /// </summary>
+        public static void Melden(params DialogResult[] antworten)
+        {
+            int i = 0;
+            Form letzte = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != letzte && f.GetType().Assembly == typeof(Form).Assembly);
+                if (box != null)
+                {
+                    letzte = box;
+                    box.DialogResult = antworten[i++];
+                    if (i == antworten.Length)
+                    {
+                        timer.Dispose();
+                    }
                 }
             };
             timer.Start();

@@ -79,11 +79,13 @@ namespace VelriNex.Gui
             Konfiguration cfg = new Konfiguration();
             bool small = false;
             mIsEmulated = !port.CheckDevicePresent();
+            // Im Bootloader bietet die Firmware-Seite auch das Auslesen des Flashs an.
+            ControlModulFirmwareUpdate.allowbootloader = !mIsEmulated && port.SpecifiedDevice.GetCPUInfo().Mode == SupportedModes.BootLoader;
             if (!mIsEmulated)
             {
                 string product = port.SpecifiedDevice.ReturnProductString().ToLower();
                 small = product == "valdevik 7110" || product == "valdevik 7210";
-                if (port.SpecifiedDevice.GetCPUInfo().Mode == SupportedModes.BootLoader)
+                if (ControlModulFirmwareUpdate.allowbootloader)
                 {
                     mZentrale = new TN_Zentrale(product, tabControl, true, cfg);
                     mZentrale.Nodes.Add(new TN_Modul(VelriNexElements.Sensorlinie, tabControl, false, small, mZentrale));
@@ -200,15 +202,17 @@ namespace VelriNex.Gui
             treeView.Enabled = false;
         }
 
+        /// <summary>
+        /// Leert Baum und Seiten. Der Fokus geht vorher an den Baum, weil Mono beim Entfernen der
+        /// Seite mit dem aktiven Steuerelement sonst eine leere Registerkarte auswählt und scheitert.
+        /// </summary>
         public void ClearZentralePart2()
         {
-            if (mZentrale != null)
-            {
-                mZentrale.GetControlModulStatus()?.Stopit();
-            }
+            mZentrale?.GetControlModulStatus()?.Stopit();
+            treeView.Enabled = true;
+            ActiveControl = treeView;
             treeView.Nodes.Clear();
             tabControl.TabPages.Clear();
-            treeView.Enabled = true;
             mSeiten.Clear();
         }
 

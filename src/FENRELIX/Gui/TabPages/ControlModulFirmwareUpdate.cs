@@ -55,6 +55,7 @@ namespace FENRELIX.Gui.TabPages
         public ControlModulFirmwareUpdate()
         {
             InitializeComponent();
+            button1.Visible = allowbootloader;
             progressBar1.Visible = false;
             lFlashStatus.Visible = false;
             lFlashStatus.Text = "";
@@ -101,6 +102,7 @@ namespace FENRELIX.Gui.TabPages
         public ControlModulFirmwareUpdate(bool val)
         {
             InitializeComponent();
+            button1.Visible = allowbootloader;
             // This constructor always uses the file path mode. The combo box is never filled here.
             altmode = true;
             progressBar1.Visible = false;
