@@ -30,7 +30,6 @@ namespace VelriNex.Gui
         /// </summary>
         public bool mIsEmulated = false;
         private bool mOnExit = false;
-        private List<Thread> mThreads = new List<Thread>();
         private TN_Zentrale mZentrale;
         /// <summary>
         /// Systemseite, Sensorlinie und Motorlinien in Ladereihenfolge.
@@ -223,10 +222,12 @@ namespace VelriNex.Gui
         #endregion
 
         #region Threads
+        /// <summary>
+        /// Abfrage-Threads der Seiten laufen im Hintergrund; sie enden, sobald OnExit true liefert.
+        /// </summary>
         public void AddThread(Thread t)
         {
             t.IsBackground = true;
-            mThreads.Add(t);
         }
 
         public bool OnExit()
