@@ -1,6 +1,6 @@
 // Stands in for the open HID handle of the control unit: a written report is handed to
 // Zentrale, and the next read returns its answer. A command without an answer makes the read
-// time out, as on the device.
+// time out, as on the device. A closed handle no longer reaches the unit.
 using System;
 using System.Threading;
 using HidSharp;
@@ -10,6 +10,7 @@ namespace ControlUnit
     public class UnitStream : HidStream
     {
         private byte[] antwort;
+        private bool geschlossen;
 
         public UnitStream(Unit unit) : base(unit)
         {
@@ -21,6 +22,10 @@ namespace ControlUnit
 
         public override void Write(byte[] buffer, int offset, int count)
         {
+            if (geschlossen)
+            {
+                throw new ObjectDisposedException(GetType().Name);
+            }
             byte[] bericht = new byte[Unit.BERICHTLAENGE];
             Array.Copy(buffer, offset, bericht, 0, Math.Min(count, bericht.Length));
             antwort = Zentrale.Befehl(bericht);
@@ -37,6 +42,12 @@ namespace ControlUnit
             Array.Copy(antwort, 0, buffer, offset, n);
             antwort = null;
             return n;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            geschlossen = true;
+            base.Dispose(disposing);
         }
 
         public override void GetFeature(byte[] buffer, int offset, int count)

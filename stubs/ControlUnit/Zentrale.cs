@@ -49,7 +49,8 @@ namespace ControlUnit
 
         /// <summary>
         /// Starting state: application 1.2.3 of 14.3.2023, password "1234", HSE and RM lines used,
-        /// service words erased, both checksums matching, clock = PC clock, no push-buttons.
+        /// service words erased, both checksums matching, clock = PC clock, no push-buttons; in the
+        /// boot loader when CONTROLUNIT_BOOTLOADER is 1.
         /// </summary>
         public static void Zuruecksetzen()
         {
@@ -61,7 +62,7 @@ namespace ControlUnit
             }
             Pruefsumme(16, 20, 2);
             Pruefsumme(18, 22, 6);
-            BootLoader = false;
+            BootLoader = Environment.GetEnvironmentVariable("CONTROLUNIT_BOOTLOADER") == "1";
             Flash = new byte[128 * 1024];
             for (int i = 0; i < Flash.Length; i++)
             {

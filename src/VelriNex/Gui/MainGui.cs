@@ -126,8 +126,13 @@ namespace VelriNex.Gui
             treeView.ExpandAll();
         }
 
+        /// <summary>
+        /// Verbindet neu, damit die Abfrage-Threads der alten Seiten nicht mehr mit der Zentrale
+        /// sprechen, und baut den Baum neu auf.
+        /// </summary>
         private void auslesenToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            UsbHidPort.KillPortInstance();
             ZentraleAufbauen();
         }
 

@@ -137,8 +137,9 @@ namespace FENRELIX.Gui.TabPages
 
         public void paint_FrequencyGroupAButton(object sender, PaintEventArgs e)
         {
-            // Four arcs 10 pixels across clip the button to a rounded rectangle. The region is
-            // rebuilt on every paint, so it follows the button's current size.
+            // Four arcs 10 pixels across, closed into one figure, clip the button to a rounded
+            // rectangle (Mono makes an empty region of an open figure). The region is rebuilt on
+            // every paint, so it follows the button's current size.
             Int32 cornerRadius = 10;
             Rectangle oRectangle = new Rectangle(0, 0, mFrequencyGroupAButton.Width, mFrequencyGroupAButton.Height);
             GraphicsPath PathFromRectangle = new GraphicsPath();
@@ -146,6 +147,7 @@ namespace FENRELIX.Gui.TabPages
             PathFromRectangle.AddArc(oRectangle.X + oRectangle.Width - cornerRadius, oRectangle.Y, cornerRadius, cornerRadius, 270, 90);
             PathFromRectangle.AddArc(oRectangle.X + oRectangle.Width - cornerRadius, oRectangle.Y + oRectangle.Height - cornerRadius, cornerRadius, cornerRadius, 0, 90);
             PathFromRectangle.AddArc(oRectangle.X, oRectangle.Y + oRectangle.Height - cornerRadius, cornerRadius, cornerRadius, 90, 90);
+            PathFromRectangle.CloseFigure();
             mFrequencyGroupAButton.Region = new Region(PathFromRectangle);
         }
 
@@ -159,6 +161,7 @@ namespace FENRELIX.Gui.TabPages
             PathFromRectangle.AddArc(oRectangle.X + oRectangle.Width - cornerRadius, oRectangle.Y, cornerRadius, cornerRadius, 270, 90);
             PathFromRectangle.AddArc(oRectangle.X + oRectangle.Width - cornerRadius, oRectangle.Y + oRectangle.Height - cornerRadius, cornerRadius, cornerRadius, 0, 90);
             PathFromRectangle.AddArc(oRectangle.X, oRectangle.Y + oRectangle.Height - cornerRadius, cornerRadius, cornerRadius, 90, 90);
+            PathFromRectangle.CloseFigure();
             mFrequencyGroupBButton.Region = new Region(PathFromRectangle);
         }
         public void paint_FrequencyGroupCButton(object sender, PaintEventArgs e)
@@ -171,6 +174,7 @@ namespace FENRELIX.Gui.TabPages
             PathFromRectangle.AddArc(oRectangle.X + oRectangle.Width - cornerRadius, oRectangle.Y, cornerRadius, cornerRadius, 270, 90);
             PathFromRectangle.AddArc(oRectangle.X + oRectangle.Width - cornerRadius, oRectangle.Y + oRectangle.Height - cornerRadius, cornerRadius, cornerRadius, 0, 90);
             PathFromRectangle.AddArc(oRectangle.X, oRectangle.Y + oRectangle.Height - cornerRadius, cornerRadius, cornerRadius, 90, 90);
+            PathFromRectangle.CloseFigure();
             mFrequencyGroupCButton.Region = new Region(PathFromRectangle);
         }
         public void paint_FrequencyGroupDButton(object sender, PaintEventArgs e)
@@ -183,6 +187,7 @@ namespace FENRELIX.Gui.TabPages
             PathFromRectangle.AddArc(oRectangle.X + oRectangle.Width - cornerRadius, oRectangle.Y, cornerRadius, cornerRadius, 270, 90);
             PathFromRectangle.AddArc(oRectangle.X + oRectangle.Width - cornerRadius, oRectangle.Y + oRectangle.Height - cornerRadius, cornerRadius, cornerRadius, 0, 90);
             PathFromRectangle.AddArc(oRectangle.X, oRectangle.Y + oRectangle.Height - cornerRadius, cornerRadius, cornerRadius, 90, 90);
+            PathFromRectangle.CloseFigure();
             mFrequencyGroupDButton.Region = new Region(PathFromRectangle);
         }
 
