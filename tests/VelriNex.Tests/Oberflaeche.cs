@@ -56,12 +56,7 @@ namespace VelriNex.Tests
         /// </summary>
         public static bool Warten(Func<bool> bedingung)
         {
-            for (int i = 0; i < 100 && !bedingung(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
-            return bedingung();
+            return Warten(bedingung, 5);
         }
 
         /// <summary>
@@ -83,7 +78,8 @@ namespace VelriNex.Tests
         }
 
         /// <summary>
-        /// Wie Warten, aber höchstens so viele Sekunden (die Funk-Seite fragt alle 10 s ab).
+        /// Verarbeitet Fensternachrichten, bis die Bedingung gilt, höchstens so viele Sekunden (die
+        /// Funk-Seite fragt alle 10 s ab).
         /// </summary>
         public static bool Warten(Func<bool> bedingung, int sekunden)
         {
