@@ -83,6 +83,11 @@ namespace VelriNex.Tests
             Assert.False(Oberflaeche.Finden<CheckBox>(sensor, "cb_Sammel_RM_short").Checked);
             Oberflaeche.Finden<CheckBox>(system, "cb_RM").Checked = true;
             Assert.True(Oberflaeche.Finden<CheckBox>(sensor, "cb_Sammel_RM_short").Checked);
+            foreach (Control linie in new Control[] { zentrale.GetMotorlinie1Eigenschaften(), motor })
+            {
+                Assert.False(Oberflaeche.Finden<CheckBox>(linie, "cb_NotAufTotmann").Enabled);
+                Assert.False(Oberflaeche.Finden<GroupBox>(linie, "gb_NA_Laufr").Enabled);
+            }
             Oberflaeche.Finden<CheckBox>(system, "cb_HSE").Checked = false;
             Konfiguration cfg = zentrale.GetKonfig();
             ((FENRELIX.Gui.TabPages.IBetriebsPar)system).SaveBetriebsparameter(cfg);

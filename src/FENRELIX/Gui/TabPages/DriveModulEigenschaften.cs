@@ -557,7 +557,7 @@ namespace FENRELIX.Gui.TabPages {
             if (hses) {
                 this.cb_NotZuTotmann.Enabled = true;
                 this.cb_NotZuTotmann.Checked = false;
-                this.cb_NotAufTotmann.Enabled = true;
+                this.cb_NotAufTotmann.Enabled = Registration.CheckLic().getLicLevel() != 0;
                 this.cb_NotAufTotmann.Checked = false;
             } else {
                 this.cb_NotZuTotmann.Enabled = false;
@@ -567,12 +567,12 @@ namespace FENRELIX.Gui.TabPages {
             }
         }
         /// <summary>
-        /// The direction group is enabled when rms or the last HSEStatus value is true, so
-        /// HSEStatus should be called first.
+        /// The direction group is enabled when rms or the last HSEStatus value is true and a
+        /// licence is present, so HSEStatus should be called first.
         /// </summary>
         public void RMStatus(bool rms) {
             if (rms || hsedis) {
-                this.gb_NA_Laufr.Enabled = true;
+                this.gb_NA_Laufr.Enabled = Registration.CheckLic().getLicLevel() != 0;
             } else {
                 this.gb_NA_Laufr.Enabled = false;
             }
