@@ -264,7 +264,7 @@ namespace VelriNex.Gui
         /// </summary>
         private void druckenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PrintInput eingabe = new PrintInput(true);
+            using PrintInput eingabe = new PrintInput(true);
             eingabe.adjustCulture(langManager, curCulture);
             if (eingabe.ShowDialog(this) != DialogResult.OK)
             {

@@ -25,7 +25,7 @@ namespace VelriNex.Helper
        
         public void RecheckPW()
         {
-            VelriNex.Gui.CheckPw cPW = new VelriNex.Gui.CheckPw();
+            using VelriNex.Gui.CheckPw cPW = new VelriNex.Gui.CheckPw();
             if (cPW.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // Nothing here resets IsAllowed, so later clicks pass unasked.

@@ -683,7 +683,7 @@ namespace FENRELIX.Gui.TabPages
             Stream flash;
             if (VelriNex.Gui.MainGui.GetMainGui().getKompaktZentrale().GetKonfig().isPWCheckNeeded())
             {
-                VelriNex.Gui.CheckPw chp = new VelriNex.Gui.CheckPw();
+                using VelriNex.Gui.CheckPw chp = new VelriNex.Gui.CheckPw();
                 if (chp.ShowDialog() == DialogResult.OK)
                 {
                     if (!VelriNex.Gui.MainGui.GetMainGui().getKompaktZentrale().GetKonfig().CheckPW(chp.getPw()))

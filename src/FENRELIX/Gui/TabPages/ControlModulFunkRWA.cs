@@ -322,7 +322,7 @@ namespace FENRELIX.Gui.TabPages
             //index des taster holen
             byte idx = getTasterIndex(((TasterControl)(sender as Control).Parent).mHseTaster.mAdresse);
 
-            DialogFunkRWAModify FRWA = new DialogFunkRWAModify(((TasterControl)(sender as Control).Parent).mHseTaster);
+            using DialogFunkRWAModify FRWA = new DialogFunkRWAModify(((TasterControl)(sender as Control).Parent).mHseTaster);
             FRWA.setNameValue(mRadioBGUnits[idx].mName);
             FRWA.setGroupConfig(mRadioBGUnits[idx].mSelectedDriveLines);
             // A colour of 0 is shown as ORANGE, and that default is also stored in the slot, so it
