@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
@@ -60,6 +61,7 @@ namespace VelriNex.Tests
 
         /// <summary>
         /// Datei > Drucken mit 1 oder 4 Seiten je Blatt; gezählt werden die Blätter der Vorschau.
+        /// Eine nach unten gerollte Seite steht danach wie vorher.
         /// </summary>
         [Theory]
         [InlineData("1", 4)]
@@ -67,6 +69,13 @@ namespace VelriNex.Tests
         public void PreviewHoldsThePropertyPagesPerSheet(string proBlatt, int blaetter)
         {
             MainGui gui = Oberflaeche.Starten(false);
+            gui.Show();
+            Oberflaeche.Baum(gui).SelectedNode = Oberflaeche.Baum(gui).Nodes[0].Nodes[0].Nodes[1];
+            TabPage halter = Oberflaeche.Seiten(gui).TabPages[0];
+            halter.AutoScrollPosition = new Point(0, 200);
+            Point lage = halter.Controls[0].Location;
+            Point rollen = halter.AutoScrollPosition;
+            Assert.NotEqual(Point.Empty, rollen);
             Oberflaeche.Antworten<PrintInput>(d =>
             {
                 Oberflaeche.Finden<ComboBox>(d, "comboBox1").SelectedItem = proBlatt;
@@ -83,6 +92,8 @@ namespace VelriNex.Tests
             });
             Oberflaeche.Menue(gui, 0, 0).PerformClick();
             Assert.Equal(blaetter, gezaehlt);
+            Assert.Equal(lage, halter.Controls[0].Location);
+            Assert.Equal(rollen, halter.AutoScrollPosition);
         }
     }
 }

@@ -276,9 +276,12 @@ namespace VelriNex.Gui
             foreach (IBetriebsPar s in mSeiten)
             {
                 // Ohne Elternteil liefert Visible den eigenen Zustand; in einer nicht gezeigten
-                // Registerkarte wären die Seite und alle Kinder unsichtbar.
+                // Registerkarte wären die Seite und alle Kinder unsichtbar. Zum Herausnehmen wird
+                // ganz nach oben gerollt, danach wieder wie vorher.
                 Control seite = (Control)s;
-                Control halter = seite.Parent;
+                ScrollableControl halter = (ScrollableControl)seite.Parent;
+                Point rollen = halter.AutoScrollPosition;
+                halter.AutoScrollPosition = Point.Empty;
                 halter.Controls.Remove(seite);
                 using (Bitmap bild = new Bitmap(seite.Width, seite.Height))
                 {
@@ -286,6 +289,7 @@ namespace VelriNex.Gui
                     mDruckBilder.Add(new Bitmap(bild, (int)(seite.Width * qualitaet), (int)(seite.Height * qualitaet)));
                 }
                 halter.Controls.Add(seite);
+                halter.AutoScrollPosition = new Point(-rollen.X, -rollen.Y);
             }
             using (PrintDocument dokument = new PrintDocument())
             using (PrintPreviewDialog vorschau = new PrintPreviewDialog())
