@@ -57,10 +57,14 @@ namespace VelriNex.Tests
             MainGui gui = Oberflaeche.Starten(mitZentrale);
             List<string> deutsch = Texte(gui);
             Assert.Contains("Sprache", deutsch);
+            Assert.Contains("Seriennummer:", deutsch);
+            Assert.Contains("Blinken am CM", deutsch);
 
             Oberflaeche.Menue(gui, 2, 1).PerformClick();
             List<string> englisch = Texte(gui);
             Assert.Contains("Language", englisch);
+            Assert.Contains("Serial number:", englisch);
+            Assert.Contains("Flashing at the CM", englisch);
             Assert.Empty(deutsch.Zip(englisch, (d, e) => d != "" && string.IsNullOrEmpty(e) ? d : null).Where(d => d != null));
             Assert.True(deutsch.Zip(englisch, (d, e) => d != e).Count(x => x) > 150);
 

@@ -37,6 +37,17 @@ namespace FENRELIX.Gui.Controls
 
         public virtual void adjustCulture(ResourceManager rm, CultureInfo culture)
         {
+            if (rm.GetString("Controls.StatusBase.lappVersion.Text", culture) != null)
+            {
+                lappVersion.Text = rm.GetString("Controls.StatusBase.lappVersion.Text", culture);
+                lappDate.Text = rm.GetString("Controls.StatusBase.lappDate.Text", culture);
+                lkernelVersion.Text = rm.GetString("Controls.StatusBase.lkernelVersion.Text", culture);
+                lkernelDate.Text = rm.GetString("Controls.StatusBase.lkernelDate.Text", culture);
+                lserialNo.Text = rm.GetString("Controls.StatusBase.lserialNo.Text", culture);
+                lhwRev.Text = rm.GetString("Controls.StatusBase.lhwRev.Text", culture);
+                lboot.Text = rm.GetString("Controls.StatusBase.lboot.Text", culture);
+                lflash.Text = rm.GetString("Controls.StatusBase.lflash.Text", culture);
+            }
         }
 
         #region Umrechnung

@@ -25,6 +25,11 @@ namespace FENRELIX.Gui.TabPages
             cb_Netz.Items.AddRange(Enum.GetValues(typeof(NetzAusfallEnum)).Cast<object>().ToArray());
             cb_Akku.Items.AddRange(Enum.GetValues(typeof(AkkuAusfallEnum)).Cast<object>().ToArray());
             cb_Wartung.Items.AddRange(Enum.GetValues(typeof(WartungsModi)).Cast<object>().ToArray());
+            foreach (ComboBox cb in new[] { cb_Netz, cb_Akku, cb_Wartung })
+            {
+                cb.FormattingEnabled = true;
+                cb.Format += (s, e) => e.Value = LangConverter.GetDescription((Enum)e.ListItem);
+            }
             adjustCulture(MainGui.GetLangManager(), MainGui.GetCurCulture());
         }
 
@@ -55,6 +60,14 @@ namespace FENRELIX.Gui.TabPages
                 cb_RM.Text = rm.GetString("TabPages.ControlModulSystemEigenschaften.cb_RM.Text", culture);
                 gb_Zeit.Text = rm.GetString("TabPages.ControlModulSystemEigenschaften.gb_Zeit.Text", culture);
                 b_Zeit.Text = rm.GetString("TabPages.ControlModulSystemEigenschaften.b_Zeit.Text", culture);
+            }
+            // Neu eingesetzt, damit die Auswahllisten ihre Texte in der neuen Sprache holen.
+            foreach (ComboBox cb in new[] { cb_Netz, cb_Akku, cb_Wartung })
+            {
+                for (int i = 0; i < cb.Items.Count; i++)
+                {
+                    cb.Items[i] = cb.Items[i];
+                }
             }
         }
 
