@@ -31,6 +31,16 @@ namespace VelriNex.Tests
             MainGui gui = Oberflaeche.Starten(true);
             MyDateTimePicker zeit = Oberflaeche.Finden<MyDateTimePicker>(gui.getKompaktZentrale().GetSensorModulSystemEigenschaften(), "dtp_Zeit");
             Message klick = Message.Create(zeit.Handle, 0x201, IntPtr.Zero, IntPtr.Zero);
+            DateTime vorher = zeit.Value;
+
+            // Rechts wählt den Tag, Auf zählt ihn hoch; beide Tasten fragen nach dem Passwort.
+            foreach (Keys k in new[] { Keys.Right, Keys.Up })
+            {
+                Message taste = Message.Create(zeit.Handle, 0x100, (IntPtr)k, IntPtr.Zero);
+                Oberflaeche.Antworten<CheckPw>(d => { Oberflaeche.Finden<TextBox>(d, "tb_Pw").Text = "9999"; d.AcceptButton.PerformClick(); });
+                zeit.WindowTarget.OnMessage(ref taste);
+            }
+            Assert.Equal(vorher, zeit.Value);
 
             Oberflaeche.Antworten<CheckPw>(d => { Oberflaeche.Finden<TextBox>(d, "tb_Pw").Text = "9999"; d.AcceptButton.PerformClick(); });
             zeit.WindowTarget.OnMessage(ref klick);

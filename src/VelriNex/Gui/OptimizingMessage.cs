@@ -15,7 +15,7 @@ namespace VelriNex.Gui
     {
         /// <summary>
         /// Ticks once per second while the notice is shown; it is started in OnShown, not in the
-        /// constructor, so the count begins only once the form is visible.
+        /// constructor, so the count begins only once the form is visible, and disposed with the form.
         /// </summary>
         Timer mSecondsTimer;
         int mCounter = 60;
@@ -61,6 +61,15 @@ namespace VelriNex.Gui
             // Shows the current value and then decrements it, so the first tick reads 60, the next
             // 59, and so on. Nothing stops it at zero; it goes on into negative numbers.
             mTimerLabel.Text = this.mCounter--.ToString();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                mSecondsTimer.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

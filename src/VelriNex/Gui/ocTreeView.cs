@@ -213,7 +213,7 @@ namespace VelriNex.Gui
             base.OnAfterSelect(e);
             // Repaints the whole control, because changing the selection also changes the colour
             // of the selected node's parent row.
-            this.Invalidate(this.Bounds); //da am Treeview gleich neu gezeichnet wird nach click
+            this.Invalidate(); //da am Treeview gleich neu gezeichnet wird nach click
         }
 
         /// <summary>
@@ -278,9 +278,11 @@ namespace VelriNex.Gui
                 SolidBrush b = new SolidBrush(bgcol);
                 // The fill spans the full control width, not just the node bounds, so the whole
                 // row takes the colour.
-                e.Graphics.FillRectangle(b, new Rectangle(this.Bounds.X, e.Node.Bounds.Y, this.Bounds.Width, e.Node.Bounds.Height));
+                e.Graphics.FillRectangle(b, new Rectangle(this.ClientRectangle.X, e.Node.Bounds.Y, this.Bounds.Width, e.Node.Bounds.Height));
+                b.Dispose();
                 
                 b = new SolidBrush(Color.Red);
+                b.Dispose();
 
                 Point nodepoint = new Point(e.Node.Bounds.X - 5, e.Node.Bounds.Y + 7);
                 // Text starts 5 pixels left of the node bounds and 7 below the top, drawn on the
@@ -289,7 +291,8 @@ namespace VelriNex.Gui
 
                 Pen myline = new Pen(Color.White, 1.0f);
                 // A white one-pixel line above each row separates the entries.
-                e.Graphics.DrawLine(myline, this.Bounds.X, e.Node.Bounds.Y, this.Bounds.X + this.Bounds.Width, e.Node.Bounds.Y);
+                e.Graphics.DrawLine(myline, this.ClientRectangle.X, e.Node.Bounds.Y, this.ClientRectangle.X + this.Bounds.Width, e.Node.Bounds.Y);
+                myline.Dispose();
 
                 Image i;
                 int szeY = 10,szeX=10,offsetY=8;
@@ -353,8 +356,10 @@ namespace VelriNex.Gui
                         }
                     }
                 }
-                // The image sits 20 pixels left of the node bounds, in the indent area.
+                // The image sits 20 pixels left of the node bounds, in the indent area. The image
+                // list hands out a copy each time.
                 e.Graphics.DrawImage(i, e.Node.Bounds.X - 20, e.Bounds.Y + offsetY, szeX, szeY);
+                i.Dispose();
 
                 return;
             }
@@ -366,6 +371,7 @@ namespace VelriNex.Gui
 
         protected override void OnMouseClick(MouseEventArgs e)
         {
+            base.OnMouseClick(e);
 
             if (normal == false)
             {
@@ -393,6 +399,7 @@ namespace VelriNex.Gui
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
+            base.OnMouseDoubleClick(e);
             if (normal == false)
             {
                 // A double-click on empty space also clears the selection before returning.
@@ -425,12 +432,12 @@ namespace VelriNex.Gui
                 {
                     if (mouseoverNode != null)
                     {
-                        this.Invalidate(new Rectangle(this.Bounds.X, mouseoverNode.Bounds.Y, this.Bounds.Width, mouseoverNode.Bounds.Height));//aktuelle Zeile update
+                        this.Invalidate(new Rectangle(this.ClientRectangle.X, mouseoverNode.Bounds.Y, this.Bounds.Width, mouseoverNode.Bounds.Height));//aktuelle Zeile update
                     }
                     mouseoverNode = this.GetNodeAt(e.X, e.Y);
                     if (mouseoverNode != null)
                     {
-                        this.Invalidate(new Rectangle(this.Bounds.X, mouseoverNode.Bounds.Y, this.Bounds.Width, mouseoverNode.Bounds.Height));//aktuelle Zeile update
+                        this.Invalidate(new Rectangle(this.ClientRectangle.X, mouseoverNode.Bounds.Y, this.Bounds.Width, mouseoverNode.Bounds.Height));//aktuelle Zeile update
                     }
                 }
             }

@@ -18,6 +18,9 @@ namespace VelriNex.Helper
         private Int32 WM_MBUTTONUP = 0x208;
         private Int32 WM_MBUTTONDBLCLK = 0x209;
         private Int32 WM_MOUSEWHEEL = 0x20A;
+        private Int32 WM_KEYDOWN = 0x100;
+        private Int32 WM_CHAR = 0x102;
+        private Int32 WM_SYSKEYDOWN = 0x104;
         public MyDateTimePicker()
         {}
 
@@ -34,12 +37,12 @@ namespace VelriNex.Helper
         }
         protected override void WndProc(ref System.Windows.Forms.Message m) //Windowsnachricht wird verarbeitet.
         {
-            //Pürfen, ob eine Maustaste geklickt wird.
-            if (m.Msg == WM_LBUTTONDOWN || m.Msg == WM_LBUTTONUP || m.Msg == WM_LBUTTONDBLCLK || m.Msg == WM_RBUTTONDOWN || m.Msg == WM_RBUTTONUP || m.Msg == WM_RBUTTONDBLCLK || m.Msg == WM_MBUTTONDOWN || m.Msg == WM_MBUTTONUP || m.Msg == WM_MBUTTONDBLCLK || m.Msg == WM_MOUSEWHEEL)
+            //Pürfen, ob eine Maustaste geklickt oder eine Taste gedrückt wird.
+            if (m.Msg == WM_LBUTTONDOWN || m.Msg == WM_LBUTTONUP || m.Msg == WM_LBUTTONDBLCLK || m.Msg == WM_RBUTTONDOWN || m.Msg == WM_RBUTTONUP || m.Msg == WM_RBUTTONDBLCLK || m.Msg == WM_MBUTTONDOWN || m.Msg == WM_MBUTTONUP || m.Msg == WM_MBUTTONDBLCLK || m.Msg == WM_MOUSEWHEEL || m.Msg == WM_KEYDOWN || m.Msg == WM_CHAR || m.Msg == WM_SYSKEYDOWN)
             {
 
-            // Only mouse clicks and the wheel go through the password check; every other message
-            // goes straight to the base control.
+            // Mouse clicks, the wheel and typed keys go through the password check; every other
+            // message goes straight to the base control.
             if (VelriNex.Gui.MainGui.GetMainGui().getKompaktZentrale().GetKonfig().isPWCheckNeeded() )
             {
                 if (IsAllowed == false)
@@ -52,7 +55,7 @@ namespace VelriNex.Helper
                 }
 
                     // Cancel or a wrong password drops the message; the button-up after a refused
-                    // button-down asks again.
+                    // button-down, or the character after a refused key, asks again.
                     if (IsAllowed == false)
                     {
                         return;
