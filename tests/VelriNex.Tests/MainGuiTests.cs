@@ -105,6 +105,7 @@ namespace VelriNex.Tests
             expertenmodus.PerformClick();
             Assert.Equal(new[] { "System-Eigenschaften" }, Texte(basis.Nodes));
             Assert.NotNull(gui.getKompaktZentrale().GetSensorModulEigenschaften());
+            Assert.NotNull(gui.getKompaktZentrale().GetSensorModulSystemEigenschaften());
 
             expertenmodus.PerformClick();
             Assert.Equal(new[] { "System-Eigenschaften", "Eigenschaften", "Firmware-Update" }, Texte(basis.Nodes));

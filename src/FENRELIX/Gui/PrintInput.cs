@@ -58,7 +58,7 @@ namespace FENRELIX.Gui
             // PrInf, and the dialog still opens.
             try
             {
-                FileStream fs = File.OpenRead(FENRELIX.Helper.Path.GetMyAppDataFolder() + "//" + Assembly.GetAssembly(typeof(MainGui)).GetName().Name + "\\PrintSave.bin");
+                using FileStream fs = File.OpenRead(FENRELIX.Helper.Path.GetMyAppDataFolder() + "//" + Assembly.GetAssembly(typeof(MainGui)).GetName().Name + "\\PrintSave.bin");
                 XmlSerializer deserializer = new XmlSerializer(typeof(PrInf));
                 PrInf d1 = (PrInf)deserializer.Deserialize(XmlReader.Create(fs));
                 fs.Close();
@@ -296,7 +296,7 @@ namespace FENRELIX.Gui
             try
             {
 
-                FileStream fs = File.Create(FENRELIX.Helper.Path.GetMyAppDataFolder() + "//" + Assembly.GetAssembly(typeof(MainGui)).GetName().Name + "\\PrintSave.bin");
+                using FileStream fs = File.Create(FENRELIX.Helper.Path.GetMyAppDataFolder() + "//" + Assembly.GetAssembly(typeof(MainGui)).GetName().Name + "\\PrintSave.bin");
                 XmlSerializer serializer = new XmlSerializer(typeof(PrInf));
                 serializer.Serialize(fs, this.GetPrintInfo());
                 fs.Flush();

@@ -134,7 +134,7 @@ namespace FENRELIX.Gui
 
         public ControlModulSystemEigenschaften GetSensorModulSystemEigenschaften()
         {
-            if (Nodes[0].Nodes.Count > 1)
+            if (Nodes[0].Nodes[0] is TN_SystemEigenschaften)
             {
                 return (ControlModulSystemEigenschaften)((TN_SystemEigenschaften)Nodes[0].Nodes[0]).GetSystemEigenschaften();
             }
