@@ -30,6 +30,10 @@ namespace ControlUnit
         public static ushort[] Worte;
         public static bool BootLoader;
         /// <summary>
+        /// Set by 0xB9: the words survive the next flash; without it erasing the flash clears them.
+        /// </summary>
+        public static bool WorteBehalten;
+        /// <summary>
         /// 128 KB from 0x08000000; the application's area starts at 0x2000.
         /// </summary>
         public static byte[] Flash;
@@ -63,6 +67,7 @@ namespace ControlUnit
             Pruefsumme(16, 20, 2);
             Pruefsumme(18, 22, 6);
             BootLoader = Environment.GetEnvironmentVariable("CONTROLUNIT_BOOTLOADER") == "1";
+            WorteBehalten = false;
             Flash = new byte[128 * 1024];
             for (int i = 0; i < Flash.Length; i++)
             {
@@ -152,6 +157,8 @@ namespace ControlUnit
                         break;
                     case 0xDA:
                         BootLoader = !BootLoader;
+                        // the flash ends when the unit returns to its application
+                        WorteBehalten = WorteBehalten && BootLoader;
                         return null;
                     case 0xC1:
                         Diagnose(a);
@@ -204,9 +211,11 @@ namespace ControlUnit
                         a[1] = 0x8A;
                         break;
                     // 0x85 clears no pairing: the product sends it for all 16 slots after deleting
-                    // one. 0xB9: the words lie outside the flashed area, so a flash keeps them anyway.
+                    // one.
                     case 0x85:
+                        break;
                     case 0xB9:
+                        WorteBehalten = true;
                         break;
                     default:
                         return null;
@@ -216,9 +225,10 @@ namespace ControlUnit
         }
 
         /// <summary>
-        /// 0xD7 erases the 1 KB page of the address in [5-8], 0xD1 writes 32 bytes to the address
-        /// whose low three bytes are in [2-4], each 4-byte word of [5-36] byte-reversed, 0xD5 answers
-        /// the word at the address in [5-8] byte-reversed in [5-8].
+        /// 0xD7 erases the 1 KB page of the address in [5-8] and, unless 0xB9 came first, clears the
+        /// words; 0xD1 writes 32 bytes to the address whose low three bytes are in [2-4], each 4-byte
+        /// word of [5-36] byte-reversed, 0xD5 answers the word at the address in [5-8] byte-reversed
+        /// in [5-8].
         /// </summary>
         private static void Flashen(byte[] b, byte[] a)
         {
@@ -228,6 +238,10 @@ namespace ControlUnit
                 if (b[1] == 0xD7)
                 {
                     Flash[(adresse & ~1023) + i] = 0xFF;
+                    if (!WorteBehalten && i < Worte.Length)
+                    {
+                        Worte[i] = 0;
+                    }
                 }
                 else if (b[1] == 0xD1)
                 {

@@ -140,7 +140,7 @@ namespace FENRELIX.Gui.TabPages
         /// <summary>
         /// This runs entirely on the calling UI thread, and DoEvents is what keeps the progress
         /// display repainting. A stream that fails the header check shows the invalid-firmware box,
-        /// or returns silently if the type byte is wrong.
+        /// or returns silently if the type byte is wrong; either way it is closed.
         /// </summary>
         public static void executeFirmwareUpdate(Stream str, ProgressBar progressBar1 = null, Label lFlashStatus = null)
         {
@@ -187,7 +187,10 @@ namespace FENRELIX.Gui.TabPages
 
                 //check filetype to be binary
                 if (fileType != 2)
+                {
+                    str.Close();
                     return;
+                }
                 else //assamble payloadLength
                 {
                     // Rounds the combined length up to the next multiple of 32 to match the
@@ -201,6 +204,7 @@ namespace FENRELIX.Gui.TabPages
             catch (Exception e)
             {
                 FENRELIX.Helper.Logging.Log(e);
+                str?.Close();
                 MessageBox.Show(s_InvalidFrm, s_InvalidFrmCap, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -227,9 +231,10 @@ namespace FENRELIX.Gui.TabPages
                     progressBar1.Value = progressBar1.Minimum;
                 }
                 byte[] message = new byte[38];
-                // After the boot-mode command the port instance is discarded and fetched again, so
-                // the wait loop below looks at a fresh handle.
-                if (port.whichMode() != 1 /*it's not in the bootmode*/)
+                // A unit running its application is sent into boot mode only by the backup step
+                // below, after its words are saved. After the boot-mode command the port instance
+                // is discarded and fetched again, so the wait loop below looks at a fresh handle.
+                if (device.Mode == VelriNex.Konfig.SupportedModes.BootLoader && port.whichMode() != 1 /*it's not in the bootmode*/)
                 {
                     message = new byte[38];
                     message[1] = 0xda;//enter boot_mode
@@ -485,7 +490,7 @@ namespace FENRELIX.Gui.TabPages
         {
             byte[] message = new byte[37];
             message[1] = (byte)(203);
-            device.SendDataWithAnswer(message);
+            message = device.SendDataWithAnswer(message);
             return message;
         }
 
@@ -632,7 +637,7 @@ namespace FENRELIX.Gui.TabPages
                 sfd.DefaultExt = "bin";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    Stream str = new FileStream(sfd.FileName, FileMode.Create, FileAccess.ReadWrite);
+                    using Stream str = new FileStream(sfd.FileName, FileMode.Create, FileAccess.ReadWrite);
                     // Reads four bytes per request from 0x08002000 to the end of flash, which is
                     // 30720 requests. The answer bytes 5 to 8 are written in reverse order.
                     for (uint i = (uint)(CORTEX_FLASHSTART + BOOTLOADERSIZE); i < (CORTEX_FLASHSTART + CORTEX_FLASHSIZE); i += 4)
@@ -700,7 +705,11 @@ namespace FENRELIX.Gui.TabPages
                 else
                     flash = loadNorm();
             }
-            catch { return; }
+            catch
+            {
+                MessageBox.Show(NoFlash, NoFlashCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             //IgnoreDowngrade
             try
             {
@@ -719,7 +728,10 @@ namespace FENRELIX.Gui.TabPages
                     if (isSmaler(getAditionalInfo(flash).Split(new char[] { ' ' })[0], runningFHversion))
                     {
                         if (MessageBox.Show(s_oldfrm, s_oldfrmCap, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                        {
+                            flash.Close();
                             return;
+                        }
                     }
                 }
             }
