@@ -210,9 +210,12 @@ namespace ControlUnit
                         a = (byte[])funkAntwort.Clone();
                         a[1] = 0x8A;
                         break;
-                    // 0x85 clears no pairing: the product sends it for all 16 slots after deleting
-                    // one.
+                    // 0x85 clears name, colour and drive lines of slot [2]; the pairing stays.
                     case 0x85:
+                        if (Funk[b[2]] != null)
+                        {
+                            Funk[b[2]] = new FunkTaster { Id = Funk[b[2]].Id };
+                        }
                         break;
                     case 0xB9:
                         WorteBehalten = true;

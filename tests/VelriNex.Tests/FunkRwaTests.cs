@@ -37,12 +37,13 @@ namespace VelriNex.Tests
         }
 
         /// <summary>
-        /// Verbindet mit einer Ersatz-Zentrale, die einen angelernten Taster hat.
+        /// Verbindet mit einer Ersatz-Zentrale, die einen angelernten Taster hat, in einem Platz
+        /// hinter den ersten acht.
         /// </summary>
         private static void EinTaster()
         {
             Oberflaeche.Verbinden(true);
-            Zentrale.Funk[0] = new FunkTaster { Id = 0x7310A001 };
+            Zentrale.Funk[9] = new FunkTaster { Id = 0x7310A001 };
         }
 
         [Fact]
@@ -82,19 +83,42 @@ namespace VelriNex.Tests
         }
 
         [Fact]
-        public void DeleteRemovesTheTileAndThePairing()
+        public void DeleteRemovesTheTileAndThePairingAndKeepsTheOthers()
         {
             EinTaster();
+            Zentrale.Funk[2] = new FunkTaster { Id = 0x7310A002, Name = "Bleibt" };
             ControlModulFunkRWA seite = Oeffnen(out MainGui gui);
+            Assert.True(Oberflaeche.Warten(() => seite.Controls.OfType<TasterControl>().Count() == 2, 25));
             Oberflaeche.Antworten<DialogFunkRWAModify>(d => Oberflaeche.Klicken(Oberflaeche.Finden<PictureBox>(d, "mButtonDelete")));
             Oberflaeche.Melden(DialogResult.Yes, DialogResult.OK);
-            Oberflaeche.Klicken(Kachel(seite).mBG);
-            Assert.Empty(seite.Controls.OfType<TasterControl>());
+            Oberflaeche.Klicken(seite.Controls.OfType<TasterControl>().Single(k => k.mName.Text == "73-10-A0-01").mBG);
+            Assert.Equal("Bleibt", Kachel(seite).mName.Text);
             gui.Close();
 
             seite = Oeffnen(out gui);
             Assert.True(Oberflaeche.Warten(() => Oberflaeche.Finden<Button>(seite, "mFrequencyGroupAButton").BackColor.ToArgb() == BLAU, 25));
-            Assert.Empty(seite.Controls.OfType<TasterControl>());
+            Assert.Equal("Bleibt", Kachel(seite).mName.Text);
+            gui.Close();
+        }
+
+        [Fact]
+        public void AddButtonWrapsToTheNextRowAfterAFullRow()
+        {
+            Oberflaeche.Verbinden(true);
+            ControlModulFunkRWA seite = Oeffnen(out MainGui gui);
+            int spalten = seite.Width / 230;
+            Assert.True(spalten > 1);
+            for (int i = 0; i < spalten; i++)
+            {
+                Zentrale.Funk[i] = new FunkTaster { Id = 0x7310B000 + (uint)i };
+            }
+            gui.Close();
+
+            seite = Oeffnen(out gui);
+            Assert.True(Oberflaeche.Warten(() => seite.Controls.OfType<TasterControl>().Count() == spalten, 25));
+            TasterControl erste = seite.Controls.OfType<TasterControl>().OrderBy(k => k.Top).First();
+            PictureBox hinzu = Oberflaeche.Finden<PictureBox>(seite, "mAddButton");
+            Assert.Equal(new Point(erste.Left + 20, erste.Top + 270), hinzu.Location);
             gui.Close();
         }
 

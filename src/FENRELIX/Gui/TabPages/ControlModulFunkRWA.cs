@@ -100,6 +100,7 @@ namespace FENRELIX.Gui.TabPages
         public void Continue()
         {
             execute_worker = false;
+            Monitor.Enter(mRadioBGUnits);
             // Toggles learning like the add button. In emulated mode it only shows a notice and
             // sends nothing to the device. Polling is paused while the state changes.
             if (MainGui.GetMainGui().mIsEmulated)
@@ -132,6 +133,7 @@ namespace FENRELIX.Gui.TabPages
                     stopLearning();
                 }
             }
+            Monitor.Exit(mRadioBGUnits);
             execute_worker = true;
         }
 
@@ -316,9 +318,11 @@ namespace FENRELIX.Gui.TabPages
         private void clickOnHSE(object sender, EventArgs e)
         {
             // Polling is paused while the dialog is open. The worker only checks the flag at the
-            // top of a cycle, so a cycle already running still completes. Cancel changes nothing,
-            // OK saves drive lines, colour and name, and Yes removes the unit.
+            // top of a cycle, so the requests of a cycle already running are waited for before the
+            // slots are read. Cancel changes nothing, OK saves drive lines, colour and name, and
+            // Yes removes the unit.
             execute_worker = false;
+            Monitor.Enter(mRadioBGUnits);
             //index des taster holen
             byte idx = getTasterIndex(((TasterControl)(sender as Control).Parent).mHseTaster.mAdresse);
 
@@ -379,8 +383,7 @@ namespace FENRELIX.Gui.TabPages
 
                     // writeUsageInfo and eraseHseID both address the unit by the ID still cached
                     // in mRadioBGUnits[idx], so this must run before the slot is overwritten by
-                    // the next poll. After the erase, the data of all 16 slots is cleared, not
-                    // only this one.
+                    // the next poll. After the erase, the data of this slot is cleared.
                     mRadioBGUnits[idx].mColor = HSE_COLOR.INVALID;
                     string new_name = "";
 
@@ -389,10 +392,7 @@ namespace FENRELIX.Gui.TabPages
                     System.Threading.Thread.Sleep(100);
                     eraseHseID(ref com, idx);
 
-                    for (byte i = 0; i < HSE_COUNT; i++)
-                    {
-                        clearHseData(ref com, i);
-                    }
+                    clearHseData(ref com, idx);
 
                     MessageBox.Show(MainGui.GetLangManager().GetString("#radioBGURemoved", MainGui.GetCurCulture()), MainGui.GetLangManager().GetString("#hint", MainGui.GetCurCulture()));
 
@@ -411,6 +411,7 @@ namespace FENRELIX.Gui.TabPages
                     }
                 }
             }
+            Monitor.Exit(mRadioBGUnits);
             execute_worker = true;
         }
 
@@ -480,7 +481,7 @@ namespace FENRELIX.Gui.TabPages
         private byte getTasterIndex(byte[] adr)
         {
             byte idx = 0;
-            for (; idx < 8; idx++)
+            for (; idx < HSE_COUNT; idx++)
             {
                 if (adr[0] == mRadioBGUnits[idx].id0
                     && adr[1] == mRadioBGUnits[idx].id1
@@ -509,16 +510,21 @@ namespace FENRELIX.Gui.TabPages
                 {
                     try
                     {
-                        mFrequencygroup = readFrequencyGroup(ref port);
-                        getHseList(ref port);
-                        Thread.Sleep(100);
-                        //request data for every hse
-                        for (byte idx = 0; idx < 16; idx++)
+                        // The requests of a cycle hold the slots, so a command of the UI waits for
+                        // them instead of landing between two steps of one.
+                        lock (mRadioBGUnits)
                         {
-                            if (readHseData(ref port, idx))
+                            mFrequencygroup = readFrequencyGroup(ref port);
+                            getHseList(ref port);
+                            Thread.Sleep(100);
+                            //request data for every hse
+                            for (byte idx = 0; idx < 16; idx++)
                             {
-                                Thread.Sleep(50);
-                                readUsageInfo(ref port, idx);
+                                if (readHseData(ref port, idx))
+                                {
+                                    Thread.Sleep(50);
+                                    readUsageInfo(ref port, idx);
+                                }
                             }
                         }
                         // Arrays are passed by reference, so the UI reads the same slots the
@@ -880,7 +886,7 @@ namespace FENRELIX.Gui.TabPages
             columnCount = tabColumnCount;
             columnCount = tabColumnCount;
 
-            rowCount = (flow % columnCount == 0 ? flow / columnCount - 1 : flow / columnCount);
+            rowCount = (flow - 1) / (this.Width / 230);
             mAddButton.Location = new Point((20 * columnCount + 200 * (columnCount - 1)) + this.AutoScrollPosition.X, (70 * (rowCount + 1) + 150 * rowCount) + this.AutoScrollPosition.Y + 100);
 
             // align loading wheel
@@ -979,7 +985,10 @@ namespace FENRELIX.Gui.TabPages
                 mFrequencyGroupBButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupCButton.BackColor = Color.FromArgb(210, 210, 210);
             }
-            writeFrequencyGroup(ref com, x);
+            lock (mRadioBGUnits)
+            {
+                writeFrequencyGroup(ref com, x);
+            }
             Thread.Sleep(200);
             mFrequencyGroupAButton.Enabled = true;
             mFrequencyGroupBButton.Enabled = true;
@@ -995,6 +1004,7 @@ namespace FENRELIX.Gui.TabPages
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             execute_worker = false;
+            Monitor.Enter(mRadioBGUnits);
             mLoadingWheel1.InnerCircleRadius = 46;
             mLoadingWheel1.NumberSpoke = 100;
             mLoadingWheel1.OuterCircleRadius = 32;
@@ -1021,6 +1031,7 @@ namespace FENRELIX.Gui.TabPages
             {
                 stopLearning();
             }
+            Monitor.Exit(mRadioBGUnits);
             execute_worker = true;
         }
 

@@ -82,6 +82,15 @@ namespace FENRELIX.Gui.TabPages
             mLoadingWheel.Image = myImg;
         }
 
+        /// <summary>
+        /// Stops the rotating once the dialog is closed.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            mRotationTimer.Stop();
+            base.OnFormClosed(e);
+        }
+
         #endregion
     }
 }
