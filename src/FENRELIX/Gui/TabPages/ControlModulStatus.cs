@@ -120,7 +120,8 @@ namespace FENRELIX.Gui.TabPages
         public ControlModulStatus(bool small, bool isLSF = false)
         {
             InitializeComponent();
-            // adjustCulture reads mIsLSF, which is not assigned until later in this constructor.
+            // adjustCulture reads mIsLSF, so it is assigned first.
+            mIsLSF = isLSF;
             adjustCulture(MainGui.GetLangManager(), MainGui.GetCurCulture());
             // The delegate must be set before StartWork launches the thread that invokes it.
             update = UPDateMethod;
@@ -138,7 +139,6 @@ namespace FENRELIX.Gui.TabPages
                 l_M2Controll.Visible = false;
                 lm_ml2t.Visible = false;
             }
-            mIsLSF = isLSF;
             l_WindSpeed.Visible = !mIsLSF;
             lm_wspd.Visible = !mIsLSF;
         }

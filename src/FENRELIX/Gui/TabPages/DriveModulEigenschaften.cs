@@ -179,14 +179,14 @@ namespace FENRELIX.Gui.TabPages {
 
                 try {
                     // NumericUpDown.Value throws outside Minimum..Maximum (0..600 s). A stored
-                    // value above 600 loads as Minimum, not Maximum.
+                    // value above 600 loads as Maximum.
                     this.tBMotorlinienAbschalt.Value = cfg.GetKonfig()[2];
                 } catch {
                     if (cfg.GetKonfig()[2] < this.tBMotorlinienAbschalt.Minimum) {
                         this.tBMotorlinienAbschalt.Value = this.tBMotorlinienAbschalt.Minimum;
                     }
                     if (cfg.GetKonfig()[2] > this.tBMotorlinienAbschalt.Maximum) {
-                        this.tBMotorlinienAbschalt.Value = this.tBMotorlinienAbschalt.Minimum;
+                        this.tBMotorlinienAbschalt.Value = this.tBMotorlinienAbschalt.Maximum;
                     }
                 }
                 this.cb_Lüft_Bus.Checked = ((cfg.GetKonfig()[9] & (1 << 13)) == 0x00 ? false : true);
@@ -226,12 +226,11 @@ namespace FENRELIX.Gui.TabPages {
                 }
                 
                 int mStopTime = getDelayTime(cfg.GetKonfig()[36], VelriNexElements.Motorlinie1);
-                // A stored delay outside the control range loads as the control's Minimum, not the
-                // nearest limit. Example: byte 0 gives 0 ms and loads as 100 ms here. Byte 255
-                // gives 25500 ms, which loads as 0 in mPowerOnDelay.
-                this.mSwitchDelay.Value = mStopTime > mSwitchDelay.Maximum || mStopTime < mSwitchDelay.Minimum ? mSwitchDelay.Minimum : mStopTime;
+                // A stored delay outside the control range loads as the nearest limit. Example:
+                // byte 0 gives 0 ms and loads as 100 ms here.
+                this.mSwitchDelay.Value = mStopTime > mSwitchDelay.Maximum ? mSwitchDelay.Maximum : mStopTime < mSwitchDelay.Minimum ? mSwitchDelay.Minimum : mStopTime;
                 int mStartTime = getDelayTime(cfg.GetKonfig()[37], VelriNexElements.Motorlinie1);
-                this.mPowerOnDelay.Value = mStartTime > mPowerOnDelay.Maximum || mStartTime < mPowerOnDelay.Minimum ? mPowerOnDelay.Minimum : mStartTime;
+                this.mPowerOnDelay.Value = mStartTime > mPowerOnDelay.Maximum ? mPowerOnDelay.Maximum : mStartTime < mPowerOnDelay.Minimum ? mPowerOnDelay.Minimum : mStartTime;
 
             } else {
                 if ((cfg.GetKonfig()[1] & 0x5000) == 0) {
@@ -266,7 +265,7 @@ namespace FENRELIX.Gui.TabPages {
                         this.tBMotorlinienAbschalt.Value = this.tBMotorlinienAbschalt.Minimum;
                     }
                     if (cfg.GetKonfig()[3] > this.tBMotorlinienAbschalt.Maximum) {
-                        this.tBMotorlinienAbschalt.Value = this.tBMotorlinienAbschalt.Minimum;
+                        this.tBMotorlinienAbschalt.Value = this.tBMotorlinienAbschalt.Maximum;
                     }
                 }
                 this.cb_Lüft_Bus.Checked = ((cfg.GetKonfig()[9] & (1 << 14)) == 0x00 ? false : true);
@@ -301,9 +300,9 @@ namespace FENRELIX.Gui.TabPages {
                 }
 
                 int mStopTime = getDelayTime(cfg.GetKonfig()[36], VelriNexElements.Motorlinie2);
-                this.mSwitchDelay.Value = mStopTime > mSwitchDelay.Maximum || mStopTime < mSwitchDelay.Minimum ? mSwitchDelay.Minimum : mStopTime;
+                this.mSwitchDelay.Value = mStopTime > mSwitchDelay.Maximum ? mSwitchDelay.Maximum : mStopTime < mSwitchDelay.Minimum ? mSwitchDelay.Minimum : mStopTime;
                 int mStartTime = getDelayTime(cfg.GetKonfig()[37], VelriNexElements.Motorlinie2);
-                this.mPowerOnDelay.Value = mStartTime > mPowerOnDelay.Maximum || mStartTime < mPowerOnDelay.Minimum ? mPowerOnDelay.Minimum : mStartTime;
+                this.mPowerOnDelay.Value = mStartTime > mPowerOnDelay.Maximum ? mPowerOnDelay.Maximum : mStartTime < mPowerOnDelay.Minimum ? mPowerOnDelay.Minimum : mStartTime;
 
             }
             adjustLicense();

@@ -21,7 +21,7 @@ namespace FENRELIX.Gui.TabPages
     {
         /// <summary>
         /// Shows the licence hint over locked parts. ShowAlways is set only while no licence is
-        /// present.
+        /// present. It is disposed with the page.
         /// </summary>
         ToolTip labelsToolTip = new ToolTip(new Container());
         /// <summary>
@@ -171,6 +171,8 @@ namespace FENRELIX.Gui.TabPages
 
             if (!isLicenced)
             {
+                MouseMove -= new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDownDrawing);
+                MouseLeave -= new System.EventHandler(this.Form1_MouseLeave);
                 MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDownDrawing);
                 MouseLeave += new System.EventHandler(this.Form1_MouseLeave);
             }
@@ -417,8 +419,8 @@ namespace FENRELIX.Gui.TabPages
 
         internal void modifyDriveLineCount(Boolean isSmall)
         {
-            // Inside this branch !isSmall is always false, so these boxes are disabled and
-            // cleared. A call with false leaves them as they are and does not enable them again.
+            // A small unit gets these boxes disabled and cleared; a call with false enables them
+            // again and keeps their values.
             if (isSmall)
             {
                 mRelais1ML2Open.Checked = false;
@@ -434,6 +436,15 @@ namespace FENRELIX.Gui.TabPages
                 cb_AlRM_1.Enabled = !isSmall;
                 cb_AlRM_2.Checked = false;
                 cb_AlRM_2.Enabled = !isSmall;
+            }
+            else
+            {
+                mRelais1ML2Open.Enabled = true;
+                mRelais1ML2Close.Enabled = true;
+                mRelais2ML2Open.Enabled = true;
+                mRelais2ML2Close.Enabled = true;
+                cb_AlRM_1.Enabled = true;
+                cb_AlRM_2.Enabled = true;
             }
         }
 
@@ -487,7 +498,9 @@ namespace FENRELIX.Gui.TabPages
             else
             {
                 // A disabled group gets the tooltip handlers, and an enabled one loses them, so
-                // the licence hint appears only over locked parts.
+                // the licence hint appears only over locked parts. They are attached once.
+                element.MouseMove -= new MouseEventHandler(this.Form1_MouseDownDrawing);
+                element.MouseLeave -= new System.EventHandler(this.Form1_MouseLeave);
                 element.MouseMove += new MouseEventHandler(this.Form1_MouseDownDrawing);
                 element.MouseLeave += new System.EventHandler(this.Form1_MouseLeave);
             }
@@ -509,6 +522,10 @@ namespace FENRELIX.Gui.TabPages
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                labelsToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
