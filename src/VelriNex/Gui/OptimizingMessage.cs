@@ -15,7 +15,8 @@ namespace VelriNex.Gui
     {
         /// <summary>
         /// Ticks once per second while the notice is shown; it is started in OnShown, not in the
-        /// constructor, so the count begins only once the form is visible, and disposed with the form.
+        /// constructor, so the count begins only once the form is visible. It is disposed with the
+        /// form.
         /// </summary>
         Timer mSecondsTimer;
         int mCounter = 60;
