@@ -26,7 +26,7 @@ namespace VelriNex.Tests
         }
 
         [Fact]
-        public void DateFieldTakesClicksOnlyAfterTheRightPassword()
+        public void DateFieldTakesClicksAndKeysOnlyAfterTheRightPassword()
         {
             MainGui gui = Oberflaeche.Starten(true);
             MyDateTimePicker zeit = Oberflaeche.Finden<MyDateTimePicker>(gui.getKompaktZentrale().GetSensorModulSystemEigenschaften(), "dtp_Zeit");
