@@ -125,6 +125,9 @@ namespace FENRELIX.Gui.TabPages {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) {
+                labelsToolTip.Dispose();
+            }
             base.Dispose(disposing);
         }
         #endregion
@@ -505,6 +508,8 @@ namespace FENRELIX.Gui.TabPages {
                 this.MouseMove -= new MouseEventHandler(Form1_MouseDownDrawing);
                 this.MouseLeave -= new EventHandler(Form1_MouseLeave);
             } else {
+                this.MouseMove -= new MouseEventHandler(Form1_MouseDownDrawing);
+                this.MouseLeave -= new EventHandler(Form1_MouseLeave);
                 this.MouseMove += new MouseEventHandler(Form1_MouseDownDrawing);
                 this.MouseLeave += new EventHandler(Form1_MouseLeave);
             }
@@ -800,6 +805,9 @@ namespace FENRELIX.Gui.TabPages {
                 element.MouseMove -= new MouseEventHandler(Form1_MouseDownDrawing);
                 element.MouseLeave -= new EventHandler(Form1_MouseLeave);
             } else {
+                // Attached once, however often the state is set.
+                element.MouseMove -= new MouseEventHandler(Form1_MouseDownDrawing);
+                element.MouseLeave -= new EventHandler(Form1_MouseLeave);
                 element.MouseMove += new MouseEventHandler(Form1_MouseDownDrawing);
                 element.MouseLeave += new EventHandler(Form1_MouseLeave);
             }
