@@ -44,8 +44,8 @@ namespace VelriNex.Tests
             Assert.Equal("1.2.3", Oberflaeche.Finden<Label>(status, "lappVersionVal").Text);
             Assert.Equal("14.3.2023", Oberflaeche.Finden<Label>(status, "lappDateVal").Text);
             Assert.Equal("73100042", Oberflaeche.Finden<Label>(status, "lserialNoVal").Text);
-            Assert.Equal("r2p1", Oberflaeche.Finden<Label>(status, "label1").Text);
-            Assert.Equal("128 KB", Oberflaeche.Finden<Label>(status, "lisDrateria").Text);
+            Assert.Equal("r2p1", Oberflaeche.Finden<Label>(status, "lbootVal").Text);
+            Assert.Equal("128 KB", Oberflaeche.Finden<Label>(status, "lflashVal").Text);
 
             Label netzteil = Oberflaeche.Finden<Label>(status, "lm_sysv");
             Assert.True(Oberflaeche.Warten(() => Regex.IsMatch(netzteil.Text, @"^2\d\.\d\d V$")), netzteil.Text);

@@ -26,9 +26,9 @@ namespace FENRELIX.Gui.Controls
         private Label lhwRev;
         protected Label lhwRevVal;
         private Label lboot;
-        protected Label label1;
+        protected Label lbootVal;
         private Label lflash;
-        protected Label lisDrateria;
+        protected Label lflashVal;
 
         public StatusBase()
         {
@@ -100,9 +100,9 @@ namespace FENRELIX.Gui.Controls
             this.lhwRev = new System.Windows.Forms.Label();
             this.lhwRevVal = new System.Windows.Forms.Label();
             this.lboot = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbootVal = new System.Windows.Forms.Label();
             this.lflash = new System.Windows.Forms.Label();
-            this.lisDrateria = new System.Windows.Forms.Label();
+            this.lflashVal = new System.Windows.Forms.Label();
             this.gb_Version.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -121,9 +121,9 @@ namespace FENRELIX.Gui.Controls
             this.gb_Version.Controls.Add(this.lhwRev);
             this.gb_Version.Controls.Add(this.lhwRevVal);
             this.gb_Version.Controls.Add(this.lboot);
-            this.gb_Version.Controls.Add(this.label1);
+            this.gb_Version.Controls.Add(this.lbootVal);
             this.gb_Version.Controls.Add(this.lflash);
-            this.gb_Version.Controls.Add(this.lisDrateria);
+            this.gb_Version.Controls.Add(this.lflashVal);
             this.gb_Version.Location = new System.Drawing.Point(300, 8);
             this.gb_Version.Name = "gb_Version";
             this.gb_Version.Size = new System.Drawing.Size(301, 180);
@@ -215,11 +215,11 @@ namespace FENRELIX.Gui.Controls
             this.lboot.Size = new System.Drawing.Size(140, 17);
             this.lboot.Text = "Bootloader:";
             // 
-            // label1
+            // lbootVal
             // 
-            this.label1.Location = new System.Drawing.Point(150, 136);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(140, 17);
+            this.lbootVal.Location = new System.Drawing.Point(150, 136);
+            this.lbootVal.Name = "lbootVal";
+            this.lbootVal.Size = new System.Drawing.Size(140, 17);
             // 
             // lflash
             // 
@@ -228,11 +228,11 @@ namespace FENRELIX.Gui.Controls
             this.lflash.Size = new System.Drawing.Size(140, 17);
             this.lflash.Text = "Flash:";
             // 
-            // lisDrateria
+            // lflashVal
             // 
-            this.lisDrateria.Location = new System.Drawing.Point(150, 155);
-            this.lisDrateria.Name = "lisDrateria";
-            this.lisDrateria.Size = new System.Drawing.Size(140, 17);
+            this.lflashVal.Location = new System.Drawing.Point(150, 155);
+            this.lflashVal.Name = "lflashVal";
+            this.lflashVal.Size = new System.Drawing.Size(140, 17);
             // 
             // StatusBase
             // 

@@ -240,7 +240,7 @@ namespace FENRELIX.Gui.TabPages
                     // The buffer is one byte longer than the pipe message. Byte 0 is left at zero
                     // and the command code goes in byte 1.
                     byte[] values = new byte[USB_PIPE_MESSAGE_LENGTH + 1];
-                    values[1] = 0xCB;
+                    values[1] = (byte)VelriNexCommands.VERSIONINFO;
                     values[4] = 0; //buffer identifier
                     byte[] config = port.SpecifiedDevice.SendDataWithAnswer(values);
                     // A version byte packs major.minor as high and low nibbles, and the next byte
@@ -266,11 +266,11 @@ namespace FENRELIX.Gui.TabPages
                     values = new byte[USB_PIPE_MESSAGE_LENGTH + 1];
                     // Second request, with a fresh zeroed buffer so nothing from the first command
                     // is carried over.
-                    values[1] = 0xAD;
+                    values[1] = (byte)VelriNexCommands.CPU_Info;
                     byte[] status = port.SpecifiedDevice.SendDataWithAnswer(values);
-                    label1.Text = "r" + status[2] + "p" + status[3];
+                    lbootVal.Text = "r" + status[2] + "p" + status[3];
                     // Bytes 4..5 are a big-endian count that is displayed directly in KB.
-                    lisDrateria.Text = ((status[4] << 8) + status[5]) + " KB";
+                    lflashVal.Text = ((status[4] << 8) + status[5]) + " KB";
                     // The thread is registered with the main GUI before it is started.
                     Thread t = new Thread(Cycle);
                     t.Name = "UPDsm";
@@ -319,7 +319,7 @@ namespace FENRELIX.Gui.TabPages
                     try
                     {
                         byte[] values = new byte[37];
-                        values[1] = 0xC1;
+                        values[1] = (byte)VelriNexCommands.DIAGDATA;
                         byte[] arr = port.SpecifiedDevice.SendDataWithAnswer(values);
                         // Invoke needs a window handle. Without this check, a poll that arrives
                         // before the handle exists or after it is destroyed would throw.
@@ -361,61 +361,61 @@ namespace FENRELIX.Gui.TabPages
             lm_ml2t.Text = ToVolt((UInt16)(arr[20] << 8 | arr[21]));
 
             //error states
-            UInt16 eso = (UInt16)(arr[22] << 8 | arr[23]);
-            if ((eso & 0x01) == 0)
+            UInt16 errorStates = (UInt16)(arr[22] << 8 | arr[23]);
+            if ((errorStates & 0x01) == 0)
                 lm_ff1.Text = s_Aus;
             else
                 lm_ff1.Text = s_An;
-            if ((eso & 0x02) == 0)
+            if ((errorStates & 0x02) == 0)
                 lm_ff2.Text = s_Aus;
             else
                 lm_ff2.Text = s_An;
-            if ((eso & 0x04) == 0)
+            if ((errorStates & 0x04) == 0)
                 lm_ff3.Text = s_Aus;
             else
                 lm_ff3.Text = s_An;
-            if ((eso & 0x08) == 0)
+            if ((errorStates & 0x08) == 0)
                 lm_ff4.Text = s_Aus;
             else
                 lm_ff4.Text = s_An;
-            if ((eso & 0x10) == 0)
+            if ((errorStates & 0x10) == 0)
                 lm_ff5.Text = s_Aus;
             else
                 lm_ff5.Text = s_An;
-            if ((eso & 0x20) == 0)
+            if ((errorStates & 0x20) == 0)
                 lm_ff6.Text = s_Aus;
             else
                 lm_ff6.Text = s_An;
-            if ((eso & 0x40) == 0)
+            if ((errorStates & 0x40) == 0)
                 lm_ff7.Text = s_Aus;
             else
                 lm_ff7.Text = s_An;
-            if ((eso & 0x80) == 0)
+            if ((errorStates & 0x80) == 0)
                 lm_ff8.Text = s_Aus;
             else
                 lm_ff8.Text = s_An;
 
-            if ((eso & 0x100) == 0)
+            if ((errorStates & 0x100) == 0)
                 lm_ff9.Text = s_Aus;
             else
                 lm_ff9.Text = s_An;
-            if ((eso & 0x200) == 0)
+            if ((errorStates & 0x200) == 0)
                 lm_ff10.Text = s_Aus;
             else
                 lm_ff10.Text = s_An;
-            if ((eso & 0x400) == 0)
+            if ((errorStates & 0x400) == 0)
                 lm_ff11.Text = s_Aus;
             else
                 lm_ff11.Text = s_An;
-            if ((eso & 0x800) == 0)
+            if ((errorStates & 0x800) == 0)
                 lm_ff12.Text = s_Aus;
             else
                 lm_ff12.Text = s_An;
-            if ((eso & 0x1000) == 0)
+            if ((errorStates & 0x1000) == 0)
                 lm_ff13.Text = s_Aus;
             else
                 lm_ff13.Text = s_An;
-            if ((eso & 0x2000) == 0)
+            if ((errorStates & 0x2000) == 0)
                 lm_ff14.Text = s_Aus;
             else
                 lm_ff14.Text = s_An;
