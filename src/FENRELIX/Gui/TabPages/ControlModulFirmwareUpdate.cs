@@ -163,22 +163,22 @@ namespace FENRELIX.Gui.TabPages
                 str.Read(buffer, 0, 4);
                 // The byte at buffer[0] is the least significant, so the four bytes are read as a
                 // little-endian 32-bit value.
-                uint codeLength = (uint)buffer[3];
+                uint codeLength = buffer[3];
                 codeLength <<= 8;
-                codeLength += (uint)buffer[2];
+                codeLength += buffer[2];
                 codeLength <<= 8;
-                codeLength += (uint)buffer[1];
+                codeLength += buffer[1];
                 codeLength <<= 8;
-                codeLength += (uint)buffer[0];
+                codeLength += buffer[0];
                 str.Seek(0x064, SeekOrigin.Begin);
                 str.Read(buffer, 0, 4);
-                uint dataLength = (uint)buffer[3];
+                uint dataLength = buffer[3];
                 dataLength <<= 8;
-                dataLength += (uint)buffer[2];
+                dataLength += buffer[2];
                 dataLength <<= 8;
-                dataLength += (uint)buffer[1];
+                dataLength += buffer[1];
                 dataLength <<= 8;
-                dataLength += (uint)buffer[0];
+                dataLength += buffer[0];
                 str.Seek(0x038, SeekOrigin.Begin);
                 // Only one byte is read here and used as an absolute file offset, so the payload
                 // must start within the first 256 bytes of the file.
@@ -234,10 +234,10 @@ namespace FENRELIX.Gui.TabPages
                 // A unit running its application is sent into boot mode only by the backup step
                 // below, after its words are saved. After the boot-mode command the port instance
                 // is discarded and fetched again, so the wait loop below looks at a fresh handle.
-                if (device.Mode == VelriNex.Konfig.SupportedModes.BootLoader && port.whichMode() != 1 /*it's not in the bootmode*/)
+                if (device.Mode == VelriNex.Konfig.SupportedModes.BootLoader && port.whichMode() != (int)VelriNex.Konfig.SupportedModes.BootLoader /*it's not in the bootmode*/)
                 {
                     message = new byte[38];
-                    message[1] = 0xda;//enter boot_mode
+                    message[1] = (byte)VelriNex.Konfig.VelriNexCommands.JumpToLoader;//enter boot_mode
                     try { port.SpecifiedDevice.SendData(message); }
                     catch { }
                     VelriNex.Konfig.UsbHidPort.KillPortInstance();
@@ -312,7 +312,7 @@ namespace FENRELIX.Gui.TabPages
                     message[1] = 0xb9;//backup konfig
                     port.SpecifiedDevice.SendDataWithAnswer(message);
 
-                    message[1] = 0xda;//enter boot_mode
+                    message[1] = (byte)VelriNex.Konfig.VelriNexCommands.JumpToLoader;//enter boot_mode
                     try { port.SpecifiedDevice.SendData(message); }
                     catch { }
                     VelriNex.Konfig.UsbHidPort.KillPortInstance();
@@ -333,10 +333,10 @@ namespace FENRELIX.Gui.TabPages
                     for (uint i = (uint)(CORTEX_FLASHSTART + BOOTLOADERSIZE); i < (CORTEX_FLASHSTART + CORTEX_FLASHSIZE - BOOTLOADERSIZE); i += (uint)(FLASHPAGESIZE))
                     {
                         message = new byte[38];
-                        message[1] = 0xd7;
-                        message[2] = (byte)0x00;
-                        message[3] = (byte)0x00;
-                        message[4] = (byte)0x00;//address
+                        message[1] = (byte)VelriNex.Konfig.VelriNexCommands.EraseFlash;
+                        message[2] = 0x00;
+                        message[3] = 0x00;
+                        message[4] = 0x00;//address
                         message[5] = (byte)(i >> 24);
                         message[6] = (byte)(i << 8 >> 24);
                         message[7] = (byte)(i << 16 >> 24);
@@ -366,7 +366,7 @@ namespace FENRELIX.Gui.TabPages
                         str.Read(buf_temp, 0, buf_temp.Length);
 
                         message = new byte[38];
-                        message[1] = (byte)0xd1;
+                        message[1] = (byte)VelriNex.Konfig.VelriNexCommands.WriteFlashBlock;
                         message[2] = (byte)(i << 8 >> 24);
                         message[3] = (byte)(i << 16 >> 24);
                         message[4] = (byte)(i << 24 >> 24);
@@ -399,7 +399,7 @@ namespace FENRELIX.Gui.TabPages
                         progressBar1.Value = 0;
                     }
                     Application.DoEvents();
-                    message[1] = 0xda;//return to kons
+                    message[1] = (byte)VelriNex.Konfig.VelriNexCommands.JumpToLoader;//return to kons
                     try { port.SpecifiedDevice.SendData(message); }
                     catch { }
                 }
@@ -489,7 +489,7 @@ namespace FENRELIX.Gui.TabPages
         public static byte[] getControlUnitFirmwareVersion(VelriNex.Konfig.SpecifiedDevice device)
         {
             byte[] message = new byte[37];
-            message[1] = (byte)(203);
+            message[1] = (byte)VelriNex.Konfig.VelriNexCommands.VERSIONINFO;
             message = device.SendDataWithAnswer(message);
             return message;
         }
@@ -554,8 +554,6 @@ namespace FENRELIX.Gui.TabPages
                 ControlModulFirmwareUpdate.s_Jumptocfg = rm.GetString("TabPages.ControlModulFirmwareUpdate.s_Jumptocfg.Text", culture);
                 this.NoFlashCaption = rm.GetString("TabPages.ControlModulFirmwareUpdate.NoFlashCaption", culture);
                 this.NoFlash = rm.GetString("TabPages.ControlModulFirmwareUpdate.NoFlash", culture);
-                this.s_ElfCap = rm.GetString("TabPages.ControlModulFirmwareUpdate.s_ElfCap.Text", culture);
-                this.s_allFiles = rm.GetString("TabPages.ControlModulFirmwareUpdate.s_allFiles.Text", culture);
                 this.s_ElfCap = rm.GetString("TabPages.ControlModulFirmwareUpdate.s_ElfCap.Text", culture);
                 this.s_allFiles = rm.GetString("TabPages.ControlModulFirmwareUpdate.s_allFiles.Text", culture);
                 s_InvalidFrmCap = rm.GetString("TabPages.ControlModulFirmwareUpdate.s_InvalidFrmCap.Text", culture);
@@ -643,10 +641,10 @@ namespace FENRELIX.Gui.TabPages
                     for (uint i = (uint)(CORTEX_FLASHSTART + BOOTLOADERSIZE); i < (CORTEX_FLASHSTART + CORTEX_FLASHSIZE); i += 4)
                     {
                         byte[] message = new byte[38];
-                        message[1] = (byte)0xd5;
-                        message[2] = (byte)0x00;
-                        message[3] = (byte)0x00;
-                        message[4] = (byte)0x00;//address
+                        message[1] = (byte)VelriNex.Konfig.VelriNexCommands.ReadFlash;
+                        message[2] = 0x00;
+                        message[3] = 0x00;
+                        message[4] = 0x00;//address
                         message[5] = (byte)(i >> 24);
                         message[6] = (byte)(i << 8 >> 24);
                         message[7] = (byte)(i << 16 >> 24);
@@ -665,7 +663,7 @@ namespace FENRELIX.Gui.TabPages
             }
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void bFlashSearch_Click(object sender, EventArgs e)
         {
             OpenFileDialog od = new OpenFileDialog();
             od.Title = this.s_ElfCap;
@@ -683,7 +681,7 @@ namespace FENRELIX.Gui.TabPages
             catch { }
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void bStart_Click(object sender, EventArgs e)
         {
             Stream flash;
             if (VelriNex.Gui.MainGui.GetMainGui().getKompaktZentrale().GetKonfig().isPWCheckNeeded())
@@ -717,8 +715,8 @@ namespace FENRELIX.Gui.TabPages
                 if (port.CheckDevicePresent())
                 {
                     byte[] message = new byte[38];
-                    message[1] = (byte)0xcb;//request _firmware
-                    message[4] = (byte)0x00;
+                    message[1] = (byte)VelriNex.Konfig.VelriNexCommands.VERSIONINFO;//request _firmware
+                    message[4] = 0x00;
                     byte[] data = port.SpecifiedDevice.SendDataWithAnswer(message);
                     // The running version is built in the same nibble.nibble.byte format as the
                     // image version, so the two strings can be compared.
@@ -738,8 +736,7 @@ namespace FENRELIX.Gui.TabPages
             catch { }
             // A backup is taken before flashing and the unit is restarted afterwards. A null
             // stream from loadNorm still reaches executeFirmwareUpdate.
-            VelriNex.Konfig.CPUInfo cpuInfo = null;
-            cpuInfo = VelriNex.Konfig.UsbHidPort.getPortInstance().SpecifiedDevice.GetCPUInfo();
+            VelriNex.Konfig.CPUInfo cpuInfo = VelriNex.Konfig.UsbHidPort.getPortInstance().SpecifiedDevice.GetCPUInfo();
             VelriNex.Gui.MainGui.GetMainGui().createBackUp(cpuInfo.Mode, false);
             executeFirmwareUpdate(flash, this.progressBar1, this.lFlashStatus);
             VelriNex.Gui.MainGui.GetMainGui().anlageNeuStartenToolStripMenuItem_Click(null, null);
@@ -826,7 +823,7 @@ namespace FENRELIX.Gui.TabPages
             this.bStart.TabIndex = 6;
             this.bStart.Text = "Start";
             this.bStart.UseVisualStyleBackColor = true;
-            this.bStart.Click += new System.EventHandler(this.button9_Click);
+            this.bStart.Click += new System.EventHandler(this.bStart_Click);
             // 
             // gb_FW
             // 
@@ -893,7 +890,7 @@ namespace FENRELIX.Gui.TabPages
             this.bFlashSearch.Text = "durchsuchen ...";
             this.bFlashSearch.UseVisualStyleBackColor = true;
             this.bFlashSearch.Visible = false;
-            this.bFlashSearch.Click += new System.EventHandler(this.button8_Click);
+            this.bFlashSearch.Click += new System.EventHandler(this.bFlashSearch_Click);
             // 
             // button1
             // 
