@@ -44,10 +44,10 @@ namespace FENRELIX.Gui.TabPages
             mSecondsTimer.Tick += new EventHandler(intervall);
             // The wheel and labels sit on top of the add button, so their clicks are routed to the
             // same handler as the button.
-            mLoadingWheel1.Click += new EventHandler(pictureBox1_Click);
-            mStatusLabel.Click += new EventHandler(pictureBox1_Click);
-            mTimerLabel.Click += new EventHandler(pictureBox1_Click);
-            addTansparency();
+            mLoadingWheel1.Click += new EventHandler(mAddButton_Click);
+            mStatusLabel.Click += new EventHandler(mAddButton_Click);
+            mTimerLabel.Click += new EventHandler(mAddButton_Click);
+            addTransparency();
             adjustCulture(MainGui.GetLangManager(), MainGui.GetCurCulture());
         }
 
@@ -92,7 +92,7 @@ namespace FENRELIX.Gui.TabPages
         /// <summary>
         /// 16 slots, as in HSE_COUNT. The array index is the device's slot index.
         /// </summary>
-        private funkrwa_data[] mRadioBGUnits = new funkrwa_data[16];
+        private funkrwa_data[] mRadioBGUnits = new funkrwa_data[HSE_COUNT];
 
         /// <summary>
         /// called to continue after module was invalid (tab-page must called by clicking)
@@ -280,7 +280,7 @@ namespace FENRELIX.Gui.TabPages
         /// <summary>
         /// make some background images transparent
         /// </summary>
-        private void addTansparency()
+        private void addTransparency()
         {
             // Reparenting the wheel and both labels to the add button makes their transparent
             // backgrounds show the button's image instead of the panel behind it. Each location is
@@ -305,9 +305,9 @@ namespace FENRELIX.Gui.TabPages
 
             // Sends command 133 for one slot index; the reply is not evaluated.
             byte[] answ = new byte[38];
-            answ[1] = 133;
+            answ[1] = (byte)VelriNexCommands.FRWA_CLEAR_HSEDATA;
             answ[2] = idx;
-            answ = usb.SpecifiedDevice.SendDataWithAnswer(answ);
+            usb.SpecifiedDevice.SendDataWithAnswer(answ);
         }
 
         /// <summary>
@@ -423,16 +423,15 @@ namespace FENRELIX.Gui.TabPages
         private void eraseHseID(ref UsbHidPort controlUnit, byte index)
         {
             byte[] idChan = new byte[38];
-            byte[] ret;
             // The unit is addressed by the ID cached for this slot.
-            idChan[1] = 129;
+            idChan[1] = (byte)VelriNexCommands.FRWA_SEND_GENDATA;
             idChan[2] = 6;
-            idChan[3] = 13;
+            idChan[3] = (byte)FRWACommands.DELETE_ID;
             idChan[4] = mRadioBGUnits[index].id0;
             idChan[5] = mRadioBGUnits[index].id1;
             idChan[6] = mRadioBGUnits[index].id2;
             idChan[7] = mRadioBGUnits[index].id3;
-            ret = controlUnit.SpecifiedDevice.SendDataWithAnswer(idChan);
+            controlUnit.SpecifiedDevice.SendDataWithAnswer(idChan);
         }
 
         /// <summary>
@@ -464,13 +463,12 @@ namespace FENRELIX.Gui.TabPages
         {
             // Sent at the start of each poll cycle; the reply is not evaluated here.
             byte[] idCnt = new byte[38];
-            byte[] ret;
-            idCnt[1] = 129;
+            idCnt[1] = (byte)VelriNexCommands.FRWA_SEND_GENDATA;
             idCnt[2] = 3;
-            idCnt[3] = 18;
+            idCnt[3] = (byte)FRWACommands.GET_LIST;
             idCnt[4] = 1;
 
-            ret = controlUnit.SpecifiedDevice.SendDataWithAnswer(idCnt);
+            controlUnit.SpecifiedDevice.SendDataWithAnswer(idCnt);
         }
 
         /// <summary>
@@ -518,7 +516,7 @@ namespace FENRELIX.Gui.TabPages
                             getHseList(ref port);
                             Thread.Sleep(100);
                             //request data for every hse
-                            for (byte idx = 0; idx < 16; idx++)
+                            for (byte idx = 0; idx < HSE_COUNT; idx++)
                             {
                                 if (readHseData(ref port, idx))
                                 {
@@ -560,28 +558,28 @@ namespace FENRELIX.Gui.TabPages
             // were.
             if (mFrequencygroup == 0)
             {
-                mFrequencyGroupAButton.BackColor = Color.FromArgb(7, 105, 179);
+                mFrequencyGroupAButton.BackColor = AuColors.primary;
                 mFrequencyGroupBButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupCButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupDButton.BackColor = Color.FromArgb(210, 210, 210);
             }
             else if (mFrequencygroup == 1)
             {
-                mFrequencyGroupBButton.BackColor = Color.FromArgb(7, 105, 179);
+                mFrequencyGroupBButton.BackColor = AuColors.primary;
                 mFrequencyGroupAButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupCButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupDButton.BackColor = Color.FromArgb(210, 210, 210);
             }
             else if (mFrequencygroup == 2)
             {
-                mFrequencyGroupCButton.BackColor = Color.FromArgb(7, 105, 179);
+                mFrequencyGroupCButton.BackColor = AuColors.primary;
                 mFrequencyGroupBButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupAButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupDButton.BackColor = Color.FromArgb(210, 210, 210);
             }
             else if (mFrequencygroup == 3)
             {
-                mFrequencyGroupDButton.BackColor = Color.FromArgb(7, 105, 179);
+                mFrequencyGroupDButton.BackColor = AuColors.primary;
                 mFrequencyGroupBButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupCButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupAButton.BackColor = Color.FromArgb(210, 210, 210);
@@ -624,13 +622,13 @@ namespace FENRELIX.Gui.TabPages
             byte[] response;
             // Also two-step: the request is sent, and after 1 s command 137 fetches the group from
             // byte 3 of the reply, 0 to 3 for A to D. The pause adds a second to every poll cycle.
-            request[1] = 129;
+            request[1] = (byte)VelriNexCommands.FRWA_SEND_GENDATA;
             request[2] = 2;
-            request[3] = 23;
-            response = controlUnit.SpecifiedDevice.SendDataWithAnswer(request);
+            request[3] = (byte)FRWACommands.GET_FREQ_GRP;
+            controlUnit.SpecifiedDevice.SendDataWithAnswer(request);
             Thread.Sleep(1000);
             request = new byte[38];
-            request[1] = 137;
+            request[1] = (byte)VelriNexCommands.FRWA_READ_ACKDATA;
             response = controlUnit.SpecifiedDevice.SendDataWithAnswer(request);
             return response[3];
         }
@@ -644,12 +642,12 @@ namespace FENRELIX.Gui.TabPages
         {
             byte[] idCnt = new byte[38];
             byte[] ret;
-            idCnt[1] = 131;
+            idCnt[1] = (byte)VelriNexCommands.FRWA_READ_HSEDATA;
             idCnt[2] = index;
             ret = controlUnit.SpecifiedDevice.SendDataWithAnswer(idCnt);
             // A reply other than 132 zeroes the cached ID, so the slot counts as empty and
             // update_frwa_gui adds no tile for it.
-            if (ret[1] != 132)
+            if (ret[1] != (byte)FRWACommands.ACK_HSE_DATA)
             {
                 mRadioBGUnits[index].id0 = 0;
                 mRadioBGUnits[index].id1 = 0;
@@ -688,16 +686,16 @@ namespace FENRELIX.Gui.TabPages
             byte[] response;
             // Two-step read: the first command names the unit by its ID. 100 ms later, command 137
             // with the slot index fetches the answer, which must come back with 138 in byte 1.
-            request[1] = 135;
+            request[1] = (byte)VelriNexCommands.FRWA_READ_USAGEINFO;
             request[2] = 6;
-            request[3] = 21;
+            request[3] = (byte)FRWACommands.GET_USAGE_INFO;
             request[4] = mRadioBGUnits[index].id0;
             request[5] = mRadioBGUnits[index].id1;
             request[6] = mRadioBGUnits[index].id2;
             request[7] = mRadioBGUnits[index].id3;
-            response = port.SpecifiedDevice.SendDataWithAnswer(request);
+            port.SpecifiedDevice.SendDataWithAnswer(request);
             Thread.Sleep(100);
-            request[1] = 137;
+            request[1] = (byte)VelriNexCommands.FRWA_READ_ACKDATA;
             request[2] = index;
             response = port.SpecifiedDevice.SendDataWithAnswer(request);
             if (response[1] != 138)
@@ -863,10 +861,9 @@ namespace FENRELIX.Gui.TabPages
                 // the 100 pixel header offset and the scroll position. This needs a Width of at
                 // least 230. Below that the column count is zero and the modulo divides by zero.
                 columnCount = this.Width / 230;
-                int num1 = this.Width / 230;
-                int num2 = flow < num1 ? flow : flow % num1;
-                rowCount = flow < num1 ? 0 : flow / num1;
-                X = (20 * num2 + 200 * num2) + this.AutoScrollPosition.X;
+                int column = flow < columnCount ? flow : flow % columnCount;
+                rowCount = flow < columnCount ? 0 : flow / columnCount;
+                X = (20 * column + 200 * column) + this.AutoScrollPosition.X;
                 Y = (20 * (rowCount + 1) + 200 * rowCount) + this.AutoScrollPosition.Y;
                 tc.Location = new Point(X, Y + 100);
                 tc.Size = new Size(200, 200);
@@ -882,9 +879,7 @@ namespace FENRELIX.Gui.TabPages
             // calculate flow for add control button
             flow = mAllTaster.Count + 1;
             columnCount = this.Width / 230;
-            int tabColumnCount = (flow > columnCount ? (flow % columnCount == 0 ? columnCount : flow % columnCount) : flow);
-            columnCount = tabColumnCount;
-            columnCount = tabColumnCount;
+            columnCount = (flow > columnCount ? (flow % columnCount == 0 ? columnCount : flow % columnCount) : flow);
 
             rowCount = (flow - 1) / (this.Width / 230);
             mAddButton.Location = new Point((20 * columnCount + 200 * (columnCount - 1)) + this.AutoScrollPosition.X, (70 * (rowCount + 1) + 150 * rowCount) + this.AutoScrollPosition.Y + 100);
@@ -897,7 +892,7 @@ namespace FENRELIX.Gui.TabPages
 
             // align ticker
             mTimerLabel.Location = new System.Drawing.Point(mAddButton.Location.X, mAddButton.Location.Y);
-            addTansparency();
+            addTransparency();
         }
 
         /// <summary>
@@ -927,16 +922,15 @@ namespace FENRELIX.Gui.TabPages
         private void setLearnState(ref UsbHidPort controlUnit, byte group, bool state)
         {
             byte[] idCnt = new byte[38];
-            byte[] ret;
-            idCnt[1] = 129;
+            idCnt[1] = (byte)VelriNexCommands.FRWA_SEND_GENDATA;
             idCnt[2] = 4;
-            idCnt[3] = 6;
+            idCnt[3] = (byte)FRWACommands.SET_LEARNSTATE;
             // The group is masked to 0 to 3, and callers here always pass 3. State true sends 1
             // and starts learning, false sends 0 and stops it.
             idCnt[4] = (byte)(group & 0x03);
             idCnt[5] = (state == true ? (byte)0x01 : (byte)0x00);
 
-            ret = controlUnit.SpecifiedDevice.SendDataWithAnswer(idCnt);
+            controlUnit.SpecifiedDevice.SendDataWithAnswer(idCnt);
         }
 
         private void mFrequencyGroupButton_Click(object sender, EventArgs e)
@@ -954,7 +948,7 @@ namespace FENRELIX.Gui.TabPages
             if (sender == mFrequencyGroupAButton)
             {
                 x = 0;
-                mFrequencyGroupAButton.BackColor = Color.FromArgb(7, 105, 179);
+                mFrequencyGroupAButton.BackColor = AuColors.primary;
                 mFrequencyGroupBButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupCButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupDButton.BackColor = Color.FromArgb(210, 210, 210);
@@ -964,7 +958,7 @@ namespace FENRELIX.Gui.TabPages
             else if (sender == mFrequencyGroupBButton)
             {
                 x = 1;
-                mFrequencyGroupBButton.BackColor = Color.FromArgb(7, 105, 179);
+                mFrequencyGroupBButton.BackColor = AuColors.primary;
                 mFrequencyGroupAButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupCButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupDButton.BackColor = Color.FromArgb(210, 210, 210);
@@ -972,7 +966,7 @@ namespace FENRELIX.Gui.TabPages
             else if (sender == mFrequencyGroupCButton)
             {
                 x = 2;
-                mFrequencyGroupCButton.BackColor = Color.FromArgb(7, 105, 179);
+                mFrequencyGroupCButton.BackColor = AuColors.primary;
                 mFrequencyGroupAButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupBButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupDButton.BackColor = Color.FromArgb(210, 210, 210);
@@ -980,7 +974,7 @@ namespace FENRELIX.Gui.TabPages
             else
             {
                 x = 3;
-                mFrequencyGroupDButton.BackColor = Color.FromArgb(7, 105, 179);
+                mFrequencyGroupDButton.BackColor = AuColors.primary;
                 mFrequencyGroupAButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupBButton.BackColor = Color.FromArgb(210, 210, 210);
                 mFrequencyGroupCButton.BackColor = Color.FromArgb(210, 210, 210);
@@ -1001,7 +995,7 @@ namespace FENRELIX.Gui.TabPages
         /// </summary>
         /// <param name="sender">button issueing action</param>
         /// <param name="e"> eventdata</param>
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void mAddButton_Click(object sender, EventArgs e)
         {
             execute_worker = false;
             Monitor.Enter(mRadioBGUnits);
@@ -1041,9 +1035,9 @@ namespace FENRELIX.Gui.TabPages
         private void writeFrequencyGroup(ref UsbHidPort controlUnit, byte selectedFrequencyGroup)
         {
             byte[] answ = new byte[38];
-            answ[1] = 129;
+            answ[1] = (byte)VelriNexCommands.FRWA_SEND_GENDATA;
             answ[2] = 7;
-            answ[3] = 16;
+            answ[3] = (byte)FRWACommands.SET_FREQ_GRP;
             // The four fixed bytes precede the group value in byte 8 and go with every write of
             // the group.
             answ[4] = 0x55;
@@ -1063,9 +1057,9 @@ namespace FENRELIX.Gui.TabPages
         private void writeHseGroup(ref UsbHidPort controlUnit, byte index, byte selectedDriveLines)
         {
             byte[] usage = new byte[38];
-            usage[1] = 129;
+            usage[1] = (byte)VelriNexCommands.FRWA_SEND_GENDATA;
             usage[2] = 7;
-            usage[3] = 7;
+            usage[3] = (byte)FRWACommands.SET_HSE_GRP;
             usage[4] = mRadioBGUnits[index].id0;
             usage[5] = mRadioBGUnits[index].id1;
             usage[6] = mRadioBGUnits[index].id2;
@@ -1084,9 +1078,9 @@ namespace FENRELIX.Gui.TabPages
         private void writeHseID(ref UsbHidPort controlUnit, byte index, byte selectedDriveLines)
         {
             byte[] usage = new byte[38];
-            usage[1] = 129;
+            usage[1] = (byte)VelriNexCommands.FRWA_SEND_GENDATA;
             usage[2] = 7;
-            usage[3] = 17;
+            usage[3] = (byte)FRWACommands.SET_NEW_HSE;
             usage[4] = mRadioBGUnits[index].id0;
             usage[5] = mRadioBGUnits[index].id1;
             usage[6] = mRadioBGUnits[index].id2;
@@ -1106,9 +1100,9 @@ namespace FENRELIX.Gui.TabPages
             int nameLengh;
             byte[] answ = new byte[38];
             for (int i = 0; i < 38; ++i) answ[i] = 0;
-            answ[1] = 129;
+            answ[1] = (byte)VelriNexCommands.FRWA_SEND_GENDATA;
             answ[2] = 36;
-            answ[3] = 20;
+            answ[3] = (byte)FRWACommands.SET_USAGE_INFO;
             answ[4] = mRadioBGUnits[index].id0;
             answ[5] = mRadioBGUnits[index].id1;
             answ[6] = mRadioBGUnits[index].id2;
@@ -1118,8 +1112,7 @@ namespace FENRELIX.Gui.TabPages
             // report. Encoding.ASCII turns characters outside ASCII into '?'.
             if (nameLengh > 29)
                 nameLengh = 29;
-            byte[] buffer = new byte[30];
-            buffer = Encoding.ASCII.GetBytes(usageInfo);
+            byte[] buffer = Encoding.ASCII.GetBytes(usageInfo);
             // The colour goes into the upper nibble of byte 8, so colour value 2 becomes 0x20.
             // readUsageInfo shifts it back down by 4.
             answ[8] = (byte)(((byte)mRadioBGUnits[index].mColor) << 4);
@@ -1272,7 +1265,7 @@ namespace FENRELIX.Gui.TabPages
             this.mAddButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.mAddButton.TabIndex = 0;
             this.mAddButton.TabStop = false;
-            this.mAddButton.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.mAddButton.Click += new System.EventHandler(this.mAddButton_Click);
             // 
             // mTimerLabel
             // 
