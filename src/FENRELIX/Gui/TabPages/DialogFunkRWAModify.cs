@@ -147,11 +147,11 @@ namespace FENRELIX.Gui.TabPages
             byte group = 0;
             if (mCheckBoxML1.Checked == true)
             {
-                group += (byte)1;
+                group += 1;
             }
             if (mCheckBoxML2.Checked == true)
             {
-                group += (byte)2;
+                group += 2;
             }
             return group;
         }

@@ -49,22 +49,22 @@ namespace FENRELIX.Gui.TabPages {
         private void refreshSignalLevel() {
             switch (this.mHseTaster.mSignalLevel) {
                 case HSE_SIGNAL_LEVEL.NONE:
-                    this.mSignalIcon.Image = (System.Drawing.Image)Resources.range_0_5;
+                    this.mSignalIcon.Image = Resources.range_0_5;
                     break;
                 case HSE_SIGNAL_LEVEL.WORST:
-                    this.mSignalIcon.Image = (System.Drawing.Image)Resources.range_1_5;
+                    this.mSignalIcon.Image = Resources.range_1_5;
                     break;
                 case HSE_SIGNAL_LEVEL.BAD:
-                    this.mSignalIcon.Image = (System.Drawing.Image)Resources.range_2_5;
+                    this.mSignalIcon.Image = Resources.range_2_5;
                     break;
                 case HSE_SIGNAL_LEVEL.MIDDLE:
-                    this.mSignalIcon.Image = (System.Drawing.Image)Resources.range_3_5;
+                    this.mSignalIcon.Image = Resources.range_3_5;
                     break;
                 case HSE_SIGNAL_LEVEL.GOOD:
-                    this.mSignalIcon.Image = (System.Drawing.Image)Resources.range_4_5;
+                    this.mSignalIcon.Image = Resources.range_4_5;
                     break;
                 case HSE_SIGNAL_LEVEL.PERFECT:
-                    this.mSignalIcon.Image = (System.Drawing.Image)Resources.range_5_5;
+                    this.mSignalIcon.Image = Resources.range_5_5;
                     break;
             }
         }
@@ -72,16 +72,16 @@ namespace FENRELIX.Gui.TabPages {
         private void refreshBatteryLevel() {
             switch (this.mHseTaster.mBatteryLevel) {
                 case HSE_BATTERY_LEVEL.EMPTY:
-                    this.mBatteryIcon.Image = (System.Drawing.Image)Resources.battery_empty;
+                    this.mBatteryIcon.Image = Resources.battery_empty;
                     break;
                 case HSE_BATTERY_LEVEL.MOSTLY_EMPTY:
-                    this.mBatteryIcon.Image = (System.Drawing.Image)Resources.battery_1_3;
+                    this.mBatteryIcon.Image = Resources.battery_1_3;
                     break;
                 case HSE_BATTERY_LEVEL.MOSTLY_FULL:
-                    this.mBatteryIcon.Image = (System.Drawing.Image)Resources.battery_2_3;
+                    this.mBatteryIcon.Image = Resources.battery_2_3;
                     break;
                 case HSE_BATTERY_LEVEL.FULL:
-                    this.mBatteryIcon.Image = (System.Drawing.Image)Resources.full_battery;
+                    this.mBatteryIcon.Image = Resources.full_battery;
                     break;
             }
         }
@@ -89,19 +89,19 @@ namespace FENRELIX.Gui.TabPages {
         private void refreshHSEColor() {
             switch (this.mHseTaster.mColor) {
                 case HSE_COLOR.ORANGE:
-                    this.mBG.Image = (System.Drawing.Image)Resources.hse_orange;
+                    this.mBG.Image = Resources.hse_orange;
                     break;
                 case HSE_COLOR.BLUE:
-                    this.mBG.Image = (System.Drawing.Image)Resources.hse_blue;
+                    this.mBG.Image = Resources.hse_blue;
                     break;
                 case HSE_COLOR.GREY:
-                    this.mBG.Image = (System.Drawing.Image)Resources.hse_grey;
+                    this.mBG.Image = Resources.hse_grey;
                     break;
                 case HSE_COLOR.RED:
-                    this.mBG.Image = (System.Drawing.Image)Resources.hse_red;
+                    this.mBG.Image = Resources.hse_red;
                     break;
                 case HSE_COLOR.YELLOW:
-                    this.mBG.Image = (System.Drawing.Image)Resources.hse_yellow;
+                    this.mBG.Image = Resources.hse_yellow;
                     break;
             }
         }
@@ -113,20 +113,20 @@ namespace FENRELIX.Gui.TabPages {
         public void refreshDriveMode() {
             switch (this.mHseTaster.mDriveMode) {
                 case HSE_DRIVE_MODE.ONE:
-                    this.mDriveLine1.Image = (System.Drawing.Image)Resources.led_blue;
-                    this.mDriveLine2.Image = (System.Drawing.Image)Resources.led_blue_off;
+                    this.mDriveLine1.Image = Resources.led_blue;
+                    this.mDriveLine2.Image = Resources.led_blue_off;
                     break;
                 case HSE_DRIVE_MODE.TWO:
-                    this.mDriveLine1.Image = (System.Drawing.Image)Resources.led_blue_off;
-                    this.mDriveLine2.Image = (System.Drawing.Image)Resources.led_blue;
+                    this.mDriveLine1.Image = Resources.led_blue_off;
+                    this.mDriveLine2.Image = Resources.led_blue;
                     break;
                 case HSE_DRIVE_MODE.BOTH:
-                    this.mDriveLine1.Image = (System.Drawing.Image)Resources.led_blue;
-                    this.mDriveLine2.Image = (System.Drawing.Image)Resources.led_blue;
+                    this.mDriveLine1.Image = Resources.led_blue;
+                    this.mDriveLine2.Image = Resources.led_blue;
                     break;
                 case HSE_DRIVE_MODE.NONE:
-                    this.mDriveLine1.Image = (System.Drawing.Image)Resources.led_blue_off;
-                    this.mDriveLine2.Image = (System.Drawing.Image)Resources.led_blue_off;
+                    this.mDriveLine1.Image = Resources.led_blue_off;
+                    this.mDriveLine2.Image = Resources.led_blue_off;
                     break;
             }
         }
@@ -137,7 +137,7 @@ namespace FENRELIX.Gui.TabPages {
         /// InitializeComponent, which sets mBG's location and adds it to this control.
         /// </summary>
         private void addTransparency(PictureBox pictureBox) {
-            pictureBox.Parent = (Control)this.mBG;
+            pictureBox.Parent = this.mBG;
             // Converts the location from this control's coordinates to mBG's, since Location is
             // relative to the new parent. With mBG at (0,0) nothing moves, so mDriveLine1 stays at
             // (154,172). If mBG were moved to (10,10), it would land at (144,162) inside mBG.
@@ -181,35 +181,35 @@ namespace FENRELIX.Gui.TabPages {
             this.mName.TabIndex = 1;
             this.mName.Text = "#Name";
             this.mName.TextAlign = ContentAlignment.MiddleCenter;
-            this.mLEDRed.Image = (Image)Resources.led_red_off;
+            this.mLEDRed.Image = Resources.led_red_off;
             this.mLEDRed.Location = new Point(93, 100);
             this.mLEDRed.Name = "mLEDRed";
             this.mLEDRed.Size = new Size(15, 15);
             this.mLEDRed.SizeMode = PictureBoxSizeMode.StretchImage;
             this.mLEDRed.TabIndex = 6;
             this.mLEDRed.TabStop = false;
-            this.mLEDYellow.Image = (Image)Resources.led_grey;
+            this.mLEDYellow.Image = Resources.led_grey;
             this.mLEDYellow.Location = new Point(60, 120);
             this.mLEDYellow.Name = "mLEDYellow";
             this.mLEDYellow.Size = new Size(15, 15);
             this.mLEDYellow.SizeMode = PictureBoxSizeMode.StretchImage;
             this.mLEDYellow.TabIndex = 5;
             this.mLEDYellow.TabStop = false;
-            this.mLEDGreen.Image = (Image)Resources.led_grey;
+            this.mLEDGreen.Image = Resources.led_grey;
             this.mLEDGreen.Location = new Point(60, 100);
             this.mLEDGreen.Name = "mLEDGreen";
             this.mLEDGreen.Size = new Size(15, 15);
             this.mLEDGreen.SizeMode = PictureBoxSizeMode.StretchImage;
             this.mLEDGreen.TabIndex = 4;
             this.mLEDGreen.TabStop = false;
-            this.mSignalIcon.Image = (Image)Resources.range_0_5;
+            this.mSignalIcon.Image = Resources.range_0_5;
             this.mSignalIcon.Location = new Point(121, 146);
             this.mSignalIcon.Name = "mSignalIcon";
             this.mSignalIcon.Size = new Size(25, 20);
             this.mSignalIcon.SizeMode = PictureBoxSizeMode.StretchImage;
             this.mSignalIcon.TabIndex = 3;
             this.mSignalIcon.TabStop = false;
-            this.mBatteryIcon.Image = (Image)Resources.full_battery;
+            this.mBatteryIcon.Image = Resources.full_battery;
             this.mBatteryIcon.Location = new Point(54, 146);
             this.mBatteryIcon.Name = "mBatteryIcon";
             this.mBatteryIcon.Size = new Size(40, 20);
@@ -217,7 +217,7 @@ namespace FENRELIX.Gui.TabPages {
             this.mBatteryIcon.TabIndex = 2;
             this.mBatteryIcon.TabStop = false;
             this.mBG.BackColor = Color.Transparent;
-            this.mBG.Image = (Image)Resources.hse_orange;
+            this.mBG.Image = Resources.hse_orange;
             this.mBG.Location = new Point(0, 0);
             this.mBG.Name = "mBG";
             this.mBG.Size = new Size(200, 200);
@@ -225,7 +225,7 @@ namespace FENRELIX.Gui.TabPages {
             this.mBG.TabIndex = 0;
             this.mBG.TabStop = false;
             this.mDriveLine2.BackColor = Color.Transparent;
-            this.mDriveLine2.Image = (Image)Resources.led_blue_off;
+            this.mDriveLine2.Image = Resources.led_blue_off;
             this.mDriveLine2.Location = new Point(175, 172);
             this.mDriveLine2.Name = "mDriveLine2";
             this.mDriveLine2.Size = new Size(15, 15);
@@ -233,7 +233,7 @@ namespace FENRELIX.Gui.TabPages {
             this.mDriveLine2.TabIndex = 7;
             this.mDriveLine2.TabStop = false;
             this.mDriveLine1.BackColor = Color.Transparent;
-            this.mDriveLine1.Image = (Image)Resources.led_blue_off;
+            this.mDriveLine1.Image = Resources.led_blue_off;
             this.mDriveLine1.Location = new Point(154, 172);
             this.mDriveLine1.Name = "mDriveLine1";
             this.mDriveLine1.Size = new Size(15, 15);
@@ -241,15 +241,15 @@ namespace FENRELIX.Gui.TabPages {
             this.mDriveLine1.TabIndex = 8;
             this.mDriveLine1.TabStop = false;
             this.ClientSize = new Size(200, 199);
-            this.Controls.Add((Control)this.mDriveLine1);
-            this.Controls.Add((Control)this.mDriveLine2);
-            this.Controls.Add((Control)this.mLEDRed);
-            this.Controls.Add((Control)this.mLEDYellow);
-            this.Controls.Add((Control)this.mLEDGreen);
-            this.Controls.Add((Control)this.mSignalIcon);
-            this.Controls.Add((Control)this.mBatteryIcon);
-            this.Controls.Add((Control)this.mName);
-            this.Controls.Add((Control)this.mBG);
+            this.Controls.Add(this.mDriveLine1);
+            this.Controls.Add(this.mDriveLine2);
+            this.Controls.Add(this.mLEDRed);
+            this.Controls.Add(this.mLEDYellow);
+            this.Controls.Add(this.mLEDGreen);
+            this.Controls.Add(this.mSignalIcon);
+            this.Controls.Add(this.mBatteryIcon);
+            this.Controls.Add(this.mName);
+            this.Controls.Add(this.mBG);
             this.Name = "TasterControl";
             this.Text = "TasterControl";
             ((System.ComponentModel.ISupportInitialize)this.mLEDRed).EndInit();
