@@ -216,10 +216,10 @@ namespace FENRELIX.Gui.TabPages {
                 } catch {
                     this.tb_AutoZu.Value = this.tb_AutoZu.Maximum;
                 }
-                this.rb_HseNotAuf.Checked = ((cfg.GetKonfig()[0] & ((int)1 << 6)) == 0x00);
-                this.rb_HseNotZu.Checked = ((cfg.GetKonfig()[0] & ((int)1 << 6)) != 0x00);
-                this.cb_NotAufTotmann.Checked = ((cfg.GetKonfig()[1] & ((int)1 << 7)) != 0x00);
-                this.cb_NotZuTotmann.Checked = ((cfg.GetKonfig()[0] & ((int)1 << 14)) != 0x00);
+                this.rb_HseNotAuf.Checked = ((cfg.GetKonfig()[0] & (1 << 6)) == 0x00);
+                this.rb_HseNotZu.Checked = ((cfg.GetKonfig()[0] & (1 << 6)) != 0x00);
+                this.cb_NotAufTotmann.Checked = ((cfg.GetKonfig()[1] & (1 << 7)) != 0x00);
+                this.cb_NotZuTotmann.Checked = ((cfg.GetKonfig()[0] & (1 << 14)) != 0x00);
                 
                 try {
                     // Both lines read the same word 32.
@@ -292,10 +292,10 @@ namespace FENRELIX.Gui.TabPages {
                     this.tb_AutoZu.Value = this.tb_AutoZu.Maximum;
                 }
                 
-                this.rb_HseNotAuf.Checked = ((cfg.GetKonfig()[0] & ((int)1 << 7)) == 0x00);
-                this.rb_HseNotZu.Checked = ((cfg.GetKonfig()[0] & ((int)1 << 7)) != 0x00);
-                this.cb_NotAufTotmann.Checked = ((cfg.GetKonfig()[1] & ((int)1 << 8)) != 0x00);
-                this.cb_NotZuTotmann.Checked = ((cfg.GetKonfig()[0] & ((int)1 << 15)) != 0x00);
+                this.rb_HseNotAuf.Checked = ((cfg.GetKonfig()[0] & (1 << 7)) == 0x00);
+                this.rb_HseNotZu.Checked = ((cfg.GetKonfig()[0] & (1 << 7)) != 0x00);
+                this.cb_NotAufTotmann.Checked = ((cfg.GetKonfig()[1] & (1 << 8)) != 0x00);
+                this.cb_NotZuTotmann.Checked = ((cfg.GetKonfig()[0] & (1 << 15)) != 0x00);
                 try {
                     this.tb_GasDauer.Value = cfg.GetKonfig()[32];
                 } catch {
@@ -313,8 +313,8 @@ namespace FENRELIX.Gui.TabPages {
 
         public void SaveBetriebsparameter(VelriNex.Konfig.Konfiguration cfg) {
             if (type == VelriNex.Konfig.VelriNexElements.Motorlinie1) {
-                cfg.SetOption(this.cb_PW_Zu_Lüft.Checked, 34, (int)(1 << 2));
-                cfg.SetOption(this.cb_A_L_Bus.Checked, 9, (int)(1 << 11));
+                cfg.SetOption(this.cb_PW_Zu_Lüft.Checked, 34, 1 << 2);
+                cfg.SetOption(this.cb_A_L_Bus.Checked, 9, 1 << 11);
                 cfg.SetOption(this.cb_Tauf.Checked, 0, 1 << 2);
                 cfg.SetOption(this.cb_Tzu.Checked, 0, 1 << 3);
                 cfg.SetOption(this.cb_Sauf.Checked, 0, 1 << 10);
@@ -325,7 +325,7 @@ namespace FENRELIX.Gui.TabPages {
                     cfg.GetKonfig()[2] = (ushort)this.tBMotorlinienAbschalt.Value;
                 } catch {
                 }
-                cfg.SetOption(this.cb_Lüft_Bus.Checked, 9, (int)(1 << 13));
+                cfg.SetOption(this.cb_Lüft_Bus.Checked, 9, 1 << 13);
                 cfg.SetOption(this.cgb_Lüft_Lauf.Checked, 1, 1 << 0);
                 cfg.SetOption(this.cgb_NA_Lauf.Checked, 1, 1 << 1);
                 cfg.SetOption(this.cgb_Lüft_dau.Checked, 1, 1 << 4);
@@ -346,10 +346,10 @@ namespace FENRELIX.Gui.TabPages {
                 }
 
                 // One bit covers both direction buttons, so only the Not-Zu state is written.
-                cfg.SetOption(this.rb_HseNotZu.Checked, 0, (int)1 << 6);
+                cfg.SetOption(this.rb_HseNotZu.Checked, 0, 1 << 6);
 
-                cfg.SetOption(this.cb_NotAufTotmann.Checked, 1, (int)(1 << 7));
-                cfg.SetOption(this.cb_NotZuTotmann.Checked, 0, (int)(1 << 14));
+                cfg.SetOption(this.cb_NotAufTotmann.Checked, 1, 1 << 7);
+                cfg.SetOption(this.cb_NotZuTotmann.Checked, 0, 1 << 14);
                 // Both motor-type bits are cleared before one is set, so changing the type leaves
                 // no stale bit. Standard motor is stored as both bits clear.
                 cfg.GetKonfig()[1] = (ushort)(cfg.GetKonfig()[1] & ~0x2800);
@@ -374,8 +374,8 @@ namespace FENRELIX.Gui.TabPages {
                 cfg.GetKonfig()[37] = (ushort)((cfg.GetKonfig()[37] | 0x00FF) & (ushort)((switchingTime | 0xFF00)));
 
             } else {
-                cfg.SetOption(this.cb_PW_Zu_Lüft.Checked, 34, (int)(1 << 3));
-                cfg.SetOption(this.cb_A_L_Bus.Checked, 9, (int)(1 << 12));
+                cfg.SetOption(this.cb_PW_Zu_Lüft.Checked, 34, 1 << 3);
+                cfg.SetOption(this.cb_A_L_Bus.Checked, 9, 1 << 12);
                 cfg.SetOption(this.cb_Tauf.Checked, 0, 1 << 4);
                 cfg.SetOption(this.cb_Tzu.Checked, 0, 1 << 5);
                 cfg.SetOption(this.cb_Sauf.Checked, 0, 1 << 12);
@@ -386,7 +386,7 @@ namespace FENRELIX.Gui.TabPages {
                     cfg.GetKonfig()[3] = (ushort)this.tBMotorlinienAbschalt.Value;
                 } catch {
                 }
-                cfg.SetOption(this.cb_Lüft_Bus.Checked, 9, (int)(1 << 14));
+                cfg.SetOption(this.cb_Lüft_Bus.Checked, 9, 1 << 14);
                 cfg.SetOption(this.cgb_Lüft_Lauf.Checked, 1, 1 << 2);
                 cfg.SetOption(this.cgb_NA_Lauf.Checked, 1, 1 << 3);
                 cfg.SetOption(this.cgb_Lüft_dau.Checked, 1, 1 << 5);
@@ -402,9 +402,9 @@ namespace FENRELIX.Gui.TabPages {
                     cfg.GetKonfig()[15] = (ushort)((this.tb_AutoZu.Value * 60));
                 } catch {
                 }
-                cfg.SetOption(this.rb_HseNotZu.Checked, 0, (int)1 << 7);
-                cfg.SetOption(this.cb_NotAufTotmann.Checked, 1, (int)(1 << 8));
-                cfg.SetOption(this.cb_NotZuTotmann.Checked, 0, (int)(1 << 15));
+                cfg.SetOption(this.rb_HseNotZu.Checked, 0, 1 << 7);
+                cfg.SetOption(this.cb_NotAufTotmann.Checked, 1, 1 << 8);
+                cfg.SetOption(this.cb_NotZuTotmann.Checked, 0, 1 << 15);
                 cfg.GetKonfig()[1] = (ushort)(cfg.GetKonfig()[1] & ~0x5000);
                 if (rb_MGas.Checked) {
                     cfg.GetKonfig()[1] |= 1 << 14;
@@ -430,7 +430,7 @@ namespace FENRELIX.Gui.TabPages {
         }
         #endregion
 
-        #region IRefresh Member
+        #region ICulture Member
 
         public void adjustCulture(ResourceManager rm, CultureInfo culture) {
             // Only the first key is checked. If it exists, every other key on this page is
@@ -531,7 +531,7 @@ namespace FENRELIX.Gui.TabPages {
         {
             // The designer leaves both button groups unchecked. This call applies the start state,
             // which ends in Selbsthaltung mode.
-            checkGroupBox3_checkchanged(null, null);
+            cgb_Totmann_CheckedChanged(null, null);
 
             ((ICulture)this).adjustCulture(VelriNex.Gui.MainGui.GetLangManager(), VelriNex.Gui.MainGui.GetCurCulture());
             // The warning handlers are attached after the start state is set, so the setup above
@@ -596,7 +596,7 @@ namespace FENRELIX.Gui.TabPages {
         /// re-enters the other handler, and the pair ends with exactly one checked. Choosing
         /// Totmann checks cb_Tauf and clears and locks both self-hold buttons.
         /// </summary>
-        private void checkGroupBox3_checkchanged(object sender, EventArgs e)
+        private void cgb_Totmann_CheckedChanged(object sender, EventArgs e)
         {
             if (cgb_Totmann.Checked == true)
             {
@@ -623,7 +623,7 @@ namespace FENRELIX.Gui.TabPages {
         /// Choosing Selbsthaltung clears and locks both Totmann buttons. Unchecking it switches
         /// back to Totmann.
         /// </summary>
-        private void cb_Selbsth_CheckedChanged(object sender, EventArgs e) {
+        private void cgb_Selbsth_CheckedChanged(object sender, EventArgs e) {
             if (cgb_Selbsth.Checked) {
                 cgb_Totmann.Checked = false;
             }
@@ -914,7 +914,7 @@ namespace FENRELIX.Gui.TabPages {
             this.cgb_Selbsth.TabIndex = 6;
             this.cgb_Selbsth.TabStop = false;
             this.cgb_Selbsth.Text = "Selbsthaltung";
-            this.cgb_Selbsth.CheckedChanged += new System.EventHandler(this.cb_Selbsth_CheckedChanged);
+            this.cgb_Selbsth.CheckedChanged += new System.EventHandler(this.cgb_Selbsth_CheckedChanged);
             // 
             // cb_Szu
             // 
@@ -951,7 +951,7 @@ namespace FENRELIX.Gui.TabPages {
             this.cgb_Totmann.TabIndex = 5;
             this.cgb_Totmann.TabStop = false;
             this.cgb_Totmann.Text = "Totmann";
-            this.cgb_Totmann.CheckedChanged += new System.EventHandler(this.checkGroupBox3_checkchanged);
+            this.cgb_Totmann.CheckedChanged += new System.EventHandler(this.cgb_Totmann_CheckedChanged);
             // 
             // cb_Tzu
             // 
