@@ -89,7 +89,7 @@ namespace FENRELIX.Gui
             b_Can.TabIndex = 71;
             b_Can.Text = "Abbrechen";
             b_Can.UseVisualStyleBackColor = true;
-            b_Can.Click += new System.EventHandler(this.button2_Click);
+            b_Can.Click += new System.EventHandler(this.b_Can_Click);
             // 
             // b_Ok
             // 
@@ -99,7 +99,7 @@ namespace FENRELIX.Gui
             this.b_Ok.TabIndex = 70;
             this.b_Ok.Text = "Ok";
             this.b_Ok.UseVisualStyleBackColor = true;
-            this.b_Ok.Click += new System.EventHandler(this.button1_Click);
+            this.b_Ok.Click += new System.EventHandler(this.b_Ok_Click);
             // 
             // gb_kunde
             // 

@@ -53,7 +53,7 @@ namespace FENRELIX.Gui
             this.ServDat.TextChanged += new EventHandler(this.validatingTextBox1_ValidationChanged);
             this.ServProv.TextChanged += new EventHandler(this.validatingTextBox1_ValidationChanged);
             this.b_Ok.Enabled = true;
-            // The save file is read from the same path that button1_Click writes. A missing,
+            // The save file is read from the same path that b_Ok_Click writes. A missing,
             // unreadable or malformed file, or any other failure here, falls back to an empty
             // PrInf, and the dialog still opens.
             try
@@ -265,7 +265,7 @@ namespace FENRELIX.Gui
 
 
 
-        private void button1_Click(object sender, EventArgs e)
+        private void b_Ok_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
 
@@ -311,7 +311,7 @@ namespace FENRELIX.Gui
             this.Dispose();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void b_Can_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             this.Close();

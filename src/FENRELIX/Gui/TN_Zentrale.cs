@@ -146,7 +146,7 @@ namespace FENRELIX.Gui
             return null;
         }
 
-        public bool isRelDevice()
+        public bool isRealDevice()
         {
             return mIsRealDevice;
         }

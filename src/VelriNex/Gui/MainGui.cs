@@ -107,7 +107,7 @@ namespace VelriNex.Gui
             }
             treeView.Nodes.Add(mZentrale);
 
-            mSeiten.Add((IBetriebsPar)mZentrale.GetSensorModulSystemEigenschaften());
+            mSeiten.Add(mZentrale.GetSensorModulSystemEigenschaften());
             mSeiten.Add(mZentrale.GetSensorModulEigenschaften());
             mSeiten.Add(mZentrale.GetMotorlinie1Eigenschaften());
             if (!small)

@@ -39,7 +39,7 @@ namespace FENRELIX.Gui.TabPages
         /// </summary>
         public void StartWork()
         {
-            if (mZentrale.isRelDevice())
+            if (mZentrale.isRealDevice())
             {
                 dtp_Zeit.Value = ZEITBASIS.AddSeconds(Konfiguration.GetTime());
                 dtp_Zeit.CustomFormat = "dd.MM.yyyy HH:mm:ss";
