@@ -44,7 +44,7 @@ namespace VelriNex.Gui
         const int im1OffsetY = 5, im1SizeX = 6, im1SizeY = 11;
         const int im2OffsetY = 5, im2SizeX = 11, im2SizeY = 6;
 
-        private bool isDrateria = true;
+        private bool isAumStyle = true;
         private System.Windows.Forms.ImageList imageList1;
         const double imagescaler = 1.7;
         bool normal = false;
@@ -232,14 +232,6 @@ namespace VelriNex.Gui
 
                 e.DrawDefault = false;
 
-                // imageList1 exists only when InitializeComponent ran, that is in owner-drawn
-                // mode; this branch is the only one that uses it.
-                int Imgsize = imageList1.ImageSize.Width;
-                int h = imageList1.ImageSize.Height;
-                int x = e.Node.Bounds.Left;
-                int edulong = Imgsize / 2;
-                int y = (e.Node.Bounds.Top + e.Node.Bounds.Bottom) / 2;
-
                 if (e.Node.Level == 1)
                 {
                     bgcol = BGAum2;
@@ -280,9 +272,6 @@ namespace VelriNex.Gui
                 // row takes the colour.
                 e.Graphics.FillRectangle(b, new Rectangle(this.ClientRectangle.X, e.Node.Bounds.Y, this.Bounds.Width, e.Node.Bounds.Height));
                 b.Dispose();
-                
-                b = new SolidBrush(Color.Red);
-                b.Dispose();
 
                 Point nodepoint = new Point(e.Node.Bounds.X - 5, e.Node.Bounds.Y + 7);
                 // Text starts 5 pixels left of the node bounds and 7 below the top, drawn on the
@@ -297,13 +286,13 @@ namespace VelriNex.Gui
                 Image i;
                 int szeY = 10,szeX=10,offsetY=8;
                 // Leaves get a marker image 8 wide and 10 high at offset 8. Parents get an arrow:
-                // images 4 and 5 swap according to isDrateria, with size 6x11 or 11x6.
+                // images 4 and 5 swap according to isAumStyle, with size 6x11 or 11x6.
                 if (e.Node.Nodes.Count == 0)
                 {
                     if (e.Node.IsSelected)
                     {
 
-                        if (isDrateria == true)
+                        if (isAumStyle == true)
                         {
                             i = imageList1.Images[7];
                         }
@@ -321,7 +310,7 @@ namespace VelriNex.Gui
                 }
                 else
                 {
-                    if (isDrateria == true)
+                    if (isAumStyle == true)
                     {
                         if (e.Node.IsExpanded == true)
                         {
