@@ -220,7 +220,7 @@ namespace FENRELIX.Gui.TabPages
             this.mButtonSave.TabIndex = 0;
             this.mButtonSave.TabStop = false;
             this.mButtonSave.UseVisualStyleBackColor = false;
-            this.mButtonSave.Click += new System.EventHandler(this.mButtonSave_Click_1);
+            this.mButtonSave.Click += new System.EventHandler(this.mButtonSave_Click);
             // 
             // DialogFunkRWAModify
             // 

@@ -305,7 +305,7 @@ namespace FENRELIX.Gui.TabPages
             }
         }
 
-        private void mButtonSave_Click_1(object sender, System.EventArgs e)
+        private void mButtonSave_Click(object sender, System.EventArgs e)
         {
             saveValues();
         }

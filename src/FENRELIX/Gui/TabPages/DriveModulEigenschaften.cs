@@ -701,7 +701,7 @@ namespace FENRELIX.Gui.TabPages {
         /// disable the runtime groups and the bus group. Standard restores 100 ms power-on and 300
         /// s shut-off.
         /// </summary>
-        private void rb_MGas_CheckedChanged_1(object sender, EventArgs e) {
+        private void rb_Motor_CheckedChanged(object sender, EventArgs e) {
             if (rb_MGas.Checked || rb_MMag.Checked) {
                 tBMotorlinienAbschalt.Enabled = false;
                 tBMotorlinienAbschalt.Value = 0;
@@ -1530,7 +1530,7 @@ namespace FENRELIX.Gui.TabPages {
             this.rb_MGas.TabStop = true;
             this.rb_MGas.Text = "Druckgas-Generator-Betrieb";
             this.rb_MGas.UseVisualStyleBackColor = true;
-            this.rb_MGas.CheckedChanged += new System.EventHandler(this.rb_MGas_CheckedChanged_1);
+            this.rb_MGas.CheckedChanged += new System.EventHandler(this.rb_Motor_CheckedChanged);
             // 
             // rb_MMag
             // 
@@ -1542,7 +1542,7 @@ namespace FENRELIX.Gui.TabPages {
             this.rb_MMag.TabStop = true;
             this.rb_MMag.Text = "Haftmagnet-Betrieb";
             this.rb_MMag.UseVisualStyleBackColor = true;
-            this.rb_MMag.CheckedChanged += new System.EventHandler(this.rb_MGas_CheckedChanged_1);
+            this.rb_MMag.CheckedChanged += new System.EventHandler(this.rb_Motor_CheckedChanged);
             // 
             // rb_Mstd
             // 
@@ -1554,7 +1554,7 @@ namespace FENRELIX.Gui.TabPages {
             this.rb_Mstd.TabStop = true;
             this.rb_Mstd.Text = "Standard Motor";
             this.rb_Mstd.UseVisualStyleBackColor = true;
-            this.rb_Mstd.CheckedChanged += new System.EventHandler(this.rb_MGas_CheckedChanged_1);
+            this.rb_Mstd.CheckedChanged += new System.EventHandler(this.rb_Motor_CheckedChanged);
             // 
             // DriveModulEigenschaften
             // 
